@@ -601,7 +601,7 @@ namespace PerfectFrame
             _frame[frameIndex].photoContainer[5].photoContainertPoint = new PhotoContainertPointData[4];
             createShape(ref _frame, frameIndex, 5, 0, 0.66, 1, 0.5, 1);
             createShape(ref _frame, frameIndex, 5, 1, 1.0, 0, 0.5, 1);
-            createShape(ref _frame, frameIndex, 5, 2, 1.0, 0, 1.0, 0.0);
+            createShape(ref _frame, frameIndex, 5, 2, 1.0, 0, 1.0, 0);
             createShape(ref _frame, frameIndex, 5, 3, 0.66, 1, 1.0, 0);
 
             frameIndex += 1;
@@ -669,7 +669,7 @@ namespace PerfectFrame
             _frame[frameIndex].photoContainer[2].photoContainertPoint = new PhotoContainertPointData[4];
             createShape(ref _frame, frameIndex, 2, 0, 0.33, 1, 0.66, 1);
             createShape(ref _frame, frameIndex, 2, 1, 0.66, -1, 0.66, 1);
-            createShape(ref _frame, frameIndex, 2, 2, 0.66, -1, 1.0, 0.0);
+            createShape(ref _frame, frameIndex, 2, 2, 0.66, -1, 1.0, 0);
             createShape(ref _frame, frameIndex, 2, 3, 0.33, 1, 1.0, 0);
 
             _frame[frameIndex].photoContainer[3].photoContainertPoint = new PhotoContainertPointData[4];

@@ -42,7 +42,7 @@ namespace PerfectFrame
 
             // maxFrame sizes both frame arrays, so every index the fill calls write must stay
             // below it.
-            maxFrame = 109;
+            maxFrame = 107;
             frameIndex = 0;
 
             frame = new FrameData[maxFrame];

@@ -58,7 +58,7 @@ namespace PerfectFrame
         //背景の画像
         public static Image backgroundImage = null;
         //背景画像のレイアウト
-        public static BackgroundImagePositionData backgroundImagePosition = BackgroundImagePositionData.Normal;
+        public static BackgroundImagePositionData backgroundImagePosition = BackgroundImagePositionData.bipCenter;
 
         //グラデーションカラーの1色目
         public static Color backgroundColor1 = Color.FromArgb(255, 255, 255);
@@ -89,7 +89,7 @@ namespace PerfectFrame
         //文章の配置リスト
         public static string[] alignmentList = { "Left", "Center", "Right" };
         //文章の配置保存用
-        public static AlignmentData alignment = AlignmentData.Center;
+        public static AlignmentData alignment = AlignmentData.aCenter;
 
         //文章の色タイプ
         public static int descTextColorType = 0;
@@ -113,7 +113,7 @@ namespace PerfectFrame
         public static string line3 = "at 270mm";
 
         //プレビュー画面の拡大率
-        public static double scale = 0;
+        public static double scale = 0.5;
         //--------------ここまで編集できるデータ--------------
 
 
@@ -378,11 +378,11 @@ namespace PerfectFrame
         {
             switch (a)
             {
-                case AlignmentData.Left: //左配置
+                case AlignmentData.aLeft: //左配置
                     return "Left";
-                case AlignmentData.Center: //中央配置
+                case AlignmentData.aCenter: //中央配置
                     return "Center";
-                case AlignmentData.Right: //右配置
+                case AlignmentData.aRight: //右配置
                     return "Right";
             }
             // Unlike the other converters, this returns null rather than "Custom" for any value
