@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PerfectFrame;
@@ -53,6 +55,25 @@ namespace PerfectFrame.Tests
             for (System.Type t = control.GetType(); method == null; t = t.BaseType)
                 method = t.GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             method.Invoke(control, new object[] { args });
+        }
+
+        /// <summary>
+        /// Runs act on the first visible open form of that type name once it shows, from inside
+        /// the modal loop of the dialog that the next action opens.
+        /// </summary>
+        public static void WhenShown(string typeName, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
