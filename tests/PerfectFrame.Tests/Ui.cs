@@ -76,6 +76,17 @@ namespace PerfectFrame.Tests
             timer.Start();
         }
 
+        public static bool SamePixels(Bitmap a, Bitmap b)
+        {
+            if (a.Size != b.Size)
+                return false;
+            for (int y = 0; y < a.Height; y++)
+                for (int x = 0; x < a.Width; x++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y))
+                        return false;
+            return true;
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
