@@ -15,6 +15,16 @@ namespace PerfectFrame.Tests
     /// </summary>
     internal static class Ui
     {
+        /// <summary>
+        /// Dialog answers still waiting; a new test drops those that a failed one left.
+        /// </summary>
+        private static readonly System.Collections.Generic.List<Timer> pending = new System.Collections.Generic.List<Timer>();
+
+        /// <summary>
+        /// The files a test makes and picks in the program's file dialogs.
+        /// </summary>
+        public static readonly string Files = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "perfectframe-tests");
+
         private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
@@ -23,6 +33,11 @@ namespace PerfectFrame.Tests
         /// </summary>
         public static MainForm ShowMainForm()
         {
+            foreach (Timer timer in pending)
+                timer.Dispose();
+            pending.Clear();
+            if (System.IO.Directory.Exists(Files))
+                System.IO.Directory.Delete(Files, true);
             typeof(ConfigData).TypeInitializer.Invoke(null, null);
             MainForm form = new MainForm();
             form.Show();
@@ -38,7 +53,10 @@ namespace PerfectFrame.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, All).GetValue(owner);
+            FieldInfo field = null;
+            for (Type t = owner.GetType(); field == null; t = t.BaseType)
+                field = t.GetField(name, All | BindingFlags.DeclaredOnly);
+            return (T)field.GetValue(owner);
         }
 
         public static object Call(object owner, string name, params object[] args)
@@ -64,6 +82,7 @@ namespace PerfectFrame.Tests
         public static void WhenShown(string typeName, Action<Form> act)
         {
             Timer timer = new Timer();
+            pending.Add(timer);
             timer.Interval = 100;
             timer.Tick += delegate
             {
@@ -74,6 +93,84 @@ namespace PerfectFrame.Tests
                 act(dialog);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next common dialog (Mono's CommonDialog.DialogForm) the way a user does:
+        /// a file dialog gets the path typed as its file name, a colour dialog the colour, then OK.
+        /// </summary>
+        public static void Answer(object value)
+        {
+            WhenShown("DialogForm", form =>
+            {
+                CommonDialog dialog = Field<CommonDialog>(form, "owner");
+                if (dialog is FileDialog)
+                {
+                    // Mono's file dialog makes thumbnails of the images it lists on a thread of
+                    // its own; closing the dialog while that runs deadlocks, and a user is never
+                    // that quick.
+                    Wait(500);
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = (string)value;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                }
+                else
+                {
+                    ((ColorDialog)dialog).Color = (Color)value;
+                    Field<Button>(dialog, "okButton").PerformClick();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds, for work that a menu handler hands to a
+        /// thread of its own.
+        /// </summary>
+        public static void PumpUntil(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert(condition());
+        }
+
+        private static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static void Assert(bool condition)
+        {
+            Xunit.Assert.True(condition, "timed out waiting");
+        }
+
+        public static string Image(int width, int height, Color color, string extension)
+        {
+            System.IO.Directory.CreateDirectory(Files);
+            string path = System.IO.Path.Combine(Files, Guid.NewGuid().ToString("N") + extension);
+            using (Bitmap bitmap = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(color);
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Gradients and scaled images blend at their edges, so colours are compared with some
+        /// room.
+        /// </summary>
+        public static bool Near(Color expected, Color actual)
+        {
+            return Math.Abs(expected.R - actual.R) <= 16 && Math.Abs(expected.G - actual.G) <= 16 && Math.Abs(expected.B - actual.B) <= 16;
         }
 
         public static bool SamePixels(Bitmap a, Bitmap b)
@@ -90,6 +187,21 @@ namespace PerfectFrame.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static Bitmap Background(MainForm form)
+        {
+            return Field<Bitmap>(Canvas(form), "backgroundBitmap");
+        }
+
+        /// <summary>
+        /// A General-tab panel, with that tab chosen as a user chooses it before using the panel.
+        /// </summary>
+        public static Form Panel(MainForm form, string name)
+        {
+            Field<TabControl>(form, "tabControl1").SelectedIndex = 0;
+            Pump();
+            return Field<Form>(form, name);
         }
 
         public static ContentForm Canvas(MainForm form)
