@@ -988,9 +988,9 @@ namespace PerfectFrame
                 double xTemp;
                 double yTemp;
 
-                // photo.position is relative to the cell's top-left and is multiplied by
-                // ConfigData.scale. On screen the size is scaled too, while export draws
-                // scaledBitmap at its own size. Example on screen: position (-40, 20), scale 0.5,
+                // photo.position is relative to the cell's top-left, in the picture's own units.
+                // On screen position and size are multiplied by ConfigData.scale, while export
+                // draws both at their own size. Example on screen: position (-40, 20), scale 0.5,
                 // cell left 100 gives X = 100 - 20 = 80.
                 if (imageExport == ImageExportData.ieNone)
                 {
@@ -1000,8 +1000,8 @@ namespace PerfectFrame
                 }
                 else
                 {
-                    xTemp = ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].left + ConfigData.photo[photoContainerIndex].position.X * ConfigData.scale;
-                    yTemp = ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].top + ConfigData.photo[photoContainerIndex].position.Y * ConfigData.scale;
+                    xTemp = ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].left + ConfigData.photo[photoContainerIndex].position.X;
+                    yTemp = ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].top + ConfigData.photo[photoContainerIndex].position.Y;
                     myGraphics.DrawImage(ConfigData.photo[photoContainerIndex].scaledBitmap, Convert.ToSingle(xTemp), Convert.ToSingle(yTemp));
                 }
                 myGraphics.ResetClip();
@@ -1738,7 +1738,7 @@ namespace PerfectFrame
             }
             else
             {
-                if (Convert.ToDouble(ConfigData.photo[photoContainerIndex].image.Height) > ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].height)
+                if (Convert.ToDouble(ConfigData.photo[photoContainerIndex].image.Height) > panelHeight)
                 {
                     ConfigData.photo[photoContainerIndex].scale = panelHeight / Convert.ToDouble(ConfigData.photo[photoContainerIndex].image.Height);
                     ConfigData.photo[photoContainerIndex].scaleWidth = Convert.ToDouble(ConfigData.photo[photoContainerIndex].image.Width) * ConfigData.photo[photoContainerIndex].scale;
@@ -2351,9 +2351,9 @@ namespace PerfectFrame
             if (startPhotoDrag == true)
             {
                 // The new position is the position at press plus the pointer movement since the
-                // press.
-                ConfigData.photo[selectedPhotoContainer].position.X = oldImagePos.X - (startDragPos.X - e.X);
-                ConfigData.photo[selectedPhotoContainer].position.Y = oldImagePos.Y - (startDragPos.Y - e.Y);
+                // press, turned from screen pixels into the picture's units.
+                ConfigData.photo[selectedPhotoContainer].position.X = Convert.ToSingle(oldImagePos.X - (startDragPos.X - e.X) / ConfigData.scale);
+                ConfigData.photo[selectedPhotoContainer].position.Y = Convert.ToSingle(oldImagePos.Y - (startDragPos.Y - e.Y) / ConfigData.scale);
                 this.drawContent(ConfigData.frameIndex, selectedPhotoContainer, ImageExportData.ieNone, false);
                 return;
             }
@@ -2668,13 +2668,15 @@ namespace PerfectFrame
         }
 
         /// <summary>
-        /// The current scaledBitmap is rotated and shown at once for quick feedback. Then the
-        /// original image is rotated and scaledBitmap is rebuilt from it.
+        /// The current scaledBitmap is rotated and shown at once for quick feedback, its width and
+        /// height swapped. Then the original image is rotated and scaledBitmap is rebuilt from it.
         /// </summary>
         private void rotateLeftToolStripMenuItem_Click(object sender, EventArgs e)
         {
             timer1.Enabled = false;
             ConfigData.photo[selectedPhotoContainer].scaledBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            ConfigData.photo[selectedPhotoContainer].scaleWidth = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Width;
+            ConfigData.photo[selectedPhotoContainer].scaleHeight = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Height;
             this.drawContent(ConfigData.frameIndex, selectedPhotoContainer, ImageExportData.ieNone, false);
             this.Refresh();
             ConfigData.photo[selectedPhotoContainer].image.RotateFlip(RotateFlipType.Rotate270FlipNone);
@@ -2687,6 +2689,8 @@ namespace PerfectFrame
         {
             timer1.Enabled = false;
             ConfigData.photo[selectedPhotoContainer].scaledBitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            ConfigData.photo[selectedPhotoContainer].scaleWidth = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Width;
+            ConfigData.photo[selectedPhotoContainer].scaleHeight = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Height;
             this.drawContent(ConfigData.frameIndex, selectedPhotoContainer, ImageExportData.ieNone, false);
             this.Refresh();
             ConfigData.photo[selectedPhotoContainer].image.RotateFlip(RotateFlipType.Rotate90FlipNone);

@@ -28,5 +28,22 @@ namespace PerfectFrame.Tests
                 Assert.Equal(4, ConfigData.frame[ConfigData.frameIndex].photoContainer.Length);
             }
         }
+
+        [Fact]
+        public void ZoomBoxScalesTheCanvas()
+        {
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                Form titleBar = Ui.Field<Form>(form, "_contentTitleBarForm");
+                ComboBox zoom = Ui.Find<ComboBox>(titleBar, "scaleComboBox");
+                Assert.Equal("50%", zoom.Text);
+
+                zoom.SelectedItem = "30%";
+
+                Assert.Equal(0.3, ConfigData.scale);
+                Assert.Equal(new System.Drawing.Size(576, 324), Ui.Canvas(form).Size);
+                Assert.Equal(new System.Drawing.Size(576, 324), Ui.Picture(form).Size);
+            }
+        }
     }
 }
