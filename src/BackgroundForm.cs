@@ -757,6 +757,7 @@ namespace PerfectFrame {
 			this.drawPatternBox();
 			this.drawBackgroundImageBox();
 			
+            imagePositionComboBox.Items.Clear();
             imagePositionComboBox.Items.Add("Center");
             imagePositionComboBox.Items.Add("Stretch");
             imagePositionComboBox.Items.Add("Tile");

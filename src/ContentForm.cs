@@ -2336,8 +2336,7 @@ namespace PerfectFrame
             openFileDialog1.Filter = "All (*.gif;*.png;*.jpg;*.jpeg;*.bmp;*.tif;*.tiff;*.ico;*.emf;*.wmf)|*.gif;*.png;*.jpg;*.jpeg;*.bmp;*.tif;*.tiff|GIF Image (*.gif)|*.gif|Portable Network Graphics (*.png)|*.png|JPEG Image File (*.jpg)|*.jpg|JPEG Image File (*.jpeg)|*.jpeg|Bitmaps (*.bmp)|*.bmp|TIFF Images (*.tif)|*.tif|TIFF Images (*.tiff)|*.tiff";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                ConfigData.photo[selectedPhotoContainer].image = System.Drawing.Image.FromFile(openFileDialog1.FileName);
-                this.sizeToFitImage(ConfigData.frameIndex, selectedPhotoContainer, true);
+                this.loadPhoto(selectedPhotoContainer, openFileDialog1.FileName);
             }
             openFileDialog1.Dispose();
         }

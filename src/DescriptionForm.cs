@@ -425,6 +425,7 @@ namespace PerfectFrame
 
             showDescComboBox.SelectedIndex = Convert.ToInt32(ConfigData.showDescription);
 
+            alignmentComboBox.Items.Clear();
             String[] alignmentListString = ConfigData.alignmentList;
             if (alignmentListString != null)
             {
@@ -451,9 +452,10 @@ namespace PerfectFrame
             fontSizeNumericUpDown.Value = (decimal)ConfigData.fontSize;
             // Likewise numOfLine must be 1 to 3.
             numOfLineNumericUpDown.Value = Convert.ToDecimal(ConfigData.numOfLine);
-            // Called directly for the same reason, to hide the unused text boxes. Their text is
-            // still loaded and kept.
+            // Called directly for the same reason, to hide the unused text boxes and fit the form
+            // to the shown ones. Their text is still loaded and kept.
             showTextEditBox(Convert.ToInt32(numOfLineNumericUpDown.Value));
+            setHeight(Convert.ToInt32(numOfLineNumericUpDown.Value));
             line1TextBox.Text = ConfigData.line1;
             line2TextBox.Text = ConfigData.line2;
             line3TextBox.Text = ConfigData.line3;

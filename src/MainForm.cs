@@ -580,8 +580,7 @@ namespace PerfectFrame
 			ConfigData.line3 = br.ReadString();
             this._contentContainerForm._contentForm.updateProgressBarValue(70);
 
-			// When a slot's length is 0, nothing further is read for it. The image already held in
-			// ConfigData.photo[i] is left as it was.
+			// When a slot's length is 0, nothing further is read for it, and the slot is emptied.
 			for (int i = 0; i < 10; i++) {
 				value = br.ReadInt32();
 				if (value > 0) {
@@ -603,6 +602,7 @@ namespace PerfectFrame
 					ConfigData.photo[i].scaleHeight = br.ReadDouble();
 					ConfigData.photo[i].fileFormat = br.ReadString();
 				}
+				else ConfigData.photo[i] = new ImageData();
 			}
             this._contentContainerForm._contentForm.updateProgressBarValue(90);
 

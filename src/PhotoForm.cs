@@ -63,8 +63,8 @@ namespace PerfectFrame
 			this.roundCornersNumericUpDown.Value = Convert.ToDecimal(ConfigData.roundCorners);
 
 			// The item order gives photoBackgroundColorType its meaning: 0 is a single colour, 1
-			// is top to bottom and 2 is left to right. Items are appended, so a second call lists
-			// them twice.
+			// is top to bottom and 2 is left to right.
+			this.backgroundColorComboBox.Items.Clear();
 			this.backgroundColorComboBox.Items.Add("Single Color");
 			this.backgroundColorComboBox.Items.Add("Gradient (Top -> Bottom)");
 			this.backgroundColorComboBox.Items.Add("Gradient (Left -> Right)");
@@ -74,6 +74,7 @@ namespace PerfectFrame
 			this.drawColorBox(1, ConfigData.photoBackgroundColor2);
 
 			// Index 0 is Enable, so a stored dropShadow of 0 means the shadow is on.
+			this.dropShadowComboBox.Items.Clear();
 			this.dropShadowComboBox.Items.Add("Enable");
 			this.dropShadowComboBox.Items.Add("Disable");
 			this.dropShadowComboBox.SelectedIndex = Convert.ToInt32(ConfigData.dropShadow);
