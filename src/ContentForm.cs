@@ -2063,8 +2063,8 @@ namespace PerfectFrame
 
         /// <summary>
         /// Replaces the photo of selectedPhotoContainer, not photoContainerIndex, which is not
-        /// read. fileFormat is set for gif, jpg/jpeg, png and tif/tiff and left as it was for any
-        /// other extension.
+        /// read. fileFormat is set for gif, jpg/jpeg, png, tif/tiff and bmp (which Set photo
+        /// offers) and left as it was for any other extension.
         /// </summary>
         private void loadPhoto(int photoContainerIndex, string filePath)
         {
@@ -2091,6 +2091,10 @@ namespace PerfectFrame
             if ((String.Compare(ext, ".tif", true) == 0) || (String.Compare(ext, ".tiff", true) == 0))
             {
                 ConfigData.photo[selectedPhotoContainer].fileFormat = "tiff";
+            }
+            if (String.Compare(ext, ".bmp", true) == 0)
+            {
+                ConfigData.photo[selectedPhotoContainer].fileFormat = "bmp";
             }
             ConfigData.photo[selectedPhotoContainer].image = System.Drawing.Image.FromFile(filePath);
             this.sizeToFitImage(ConfigData.frameIndex, selectedPhotoContainer, true);

@@ -36,8 +36,8 @@ namespace PerfectFrame.Tests
             using (MainForm form = Ui.ShowMainForm())
             {
                 ContentForm canvas = Ui.Canvas(form);
-                // Set photo in cell 1 (top right); cell 2 stays empty.
-                SetPhoto(canvas, Ui.Image(300, 200, Color.Red, ".png"), 720, 135);
+                // Set photo in cell 1 (top right), a bitmap file; cell 2 stays empty.
+                SetPhoto(canvas, Ui.Image(300, 200, Color.Red, ".bmp"), 720, 135);
                 ConfigData.setFormat(FormatData.fd1024_768);
                 ConfigData.backgroundColorType = 0;
                 ConfigData.backgroundColor1 = Color.Blue;
@@ -73,7 +73,7 @@ namespace PerfectFrame.Tests
                 Assert.Equal(AlignmentData.aRight, ConfigData.alignment);
                 Assert.Equal("third", ConfigData.line3);
                 Assert.Equal(new Size(300, 200), ConfigData.photo[1].image.Size);
-                Assert.Equal("png", ConfigData.photo[1].fileFormat);
+                Assert.Equal("bmp", ConfigData.photo[1].fileFormat);
                 // A slot that is empty in the file is empty after opening it.
                 Assert.Null(ConfigData.photo[2].image);
 

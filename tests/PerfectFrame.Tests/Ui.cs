@@ -159,7 +159,7 @@ namespace PerfectFrame.Tests
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     g.Clear(color);
-                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                bitmap.Save(path, extension == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
             }
             return path;
         }
