@@ -127,28 +127,26 @@ namespace PerfectFrame.Tests
         /// </summary>
         public static void PumpUntil(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
+            Xunit.Assert.True(Pump(condition, 20000), "timed out waiting");
+        }
+
+        private static void Wait(int milliseconds)
+        {
+            Pump(() => false, milliseconds);
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds or the time is up; says whether it holds.
+        /// </summary>
+        private static bool Pump(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
-            Assert(condition());
-        }
-
-        private static void Wait(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        private static void Assert(bool condition)
-        {
-            Xunit.Assert.True(condition, "timed out waiting");
+            return condition();
         }
 
         public static string Image(int width, int height, Color color, string extension)
