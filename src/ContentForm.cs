@@ -2603,8 +2603,9 @@ namespace PerfectFrame
 
         /// <summary>
         /// Wheel zoom of the photo under the pointer, in steps of 5% of the current scale, e.g. 0.5
-        /// becomes 0.525 or 0.475. WinForms delivers wheel events as HandledMouseEventArgs, which
-        /// makes the cast below valid, and Handled keeps the wheel from scrolling the parent.
+        /// becomes 0.525 or 0.475. WinForms on Windows delivers wheel events as
+        /// HandledMouseEventArgs, whose Handled keeps the wheel from scrolling the parent; Mono
+        /// delivers a plain MouseEventArgs, which zooms the same.
         /// </summary>
         private void ContentForm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -2622,7 +2623,8 @@ namespace PerfectFrame
                 return;
 
             // Zoom in/out logic here
-            ((System.Windows.Forms.HandledMouseEventArgs)e).Handled = true;
+            if (e is System.Windows.Forms.HandledMouseEventArgs)
+                ((System.Windows.Forms.HandledMouseEventArgs)e).Handled = true;
             timer1.Enabled = false;
             additionalScale = 0.05 * ConfigData.photo[selectedPhotoContainer].scale;
             // Delta < 0 enlarges, capped at scale 1, the original size. Delta > 0 shrinks while
@@ -2673,6 +2675,8 @@ namespace PerfectFrame
         /// <summary>
         /// The current scaledBitmap is rotated and shown at once for quick feedback, its width and
         /// height swapped. Then the original image is rotated and scaledBitmap is rebuilt from it.
+        /// The image is rotated as a clone that takes its place: libgdiplus (Mono) frees the pixels
+        /// of a 24 bpp image loaded from a file twice when it rotates it after it has been drawn.
         /// </summary>
         private void rotateLeftToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2682,6 +2686,9 @@ namespace PerfectFrame
             ConfigData.photo[selectedPhotoContainer].scaleHeight = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Height;
             this.drawContent(ConfigData.frameIndex, selectedPhotoContainer, ImageExportData.ieNone, false);
             this.Refresh();
+            Image loaded = ConfigData.photo[selectedPhotoContainer].image;
+            ConfigData.photo[selectedPhotoContainer].image = (Image)loaded.Clone();
+            loaded.Dispose();
             ConfigData.photo[selectedPhotoContainer].image.RotateFlip(RotateFlipType.Rotate270FlipNone);
             this.redrawScaledBitmap(selectedPhotoContainer);
             highQualityDelay = 3;
@@ -2696,6 +2703,9 @@ namespace PerfectFrame
             ConfigData.photo[selectedPhotoContainer].scaleHeight = ConfigData.photo[selectedPhotoContainer].scaledBitmap.Height;
             this.drawContent(ConfigData.frameIndex, selectedPhotoContainer, ImageExportData.ieNone, false);
             this.Refresh();
+            Image loaded = ConfigData.photo[selectedPhotoContainer].image;
+            ConfigData.photo[selectedPhotoContainer].image = (Image)loaded.Clone();
+            loaded.Dispose();
             ConfigData.photo[selectedPhotoContainer].image.RotateFlip(RotateFlipType.Rotate90FlipNone);
             this.redrawScaledBitmap(selectedPhotoContainer);
             highQualityDelay = 3;

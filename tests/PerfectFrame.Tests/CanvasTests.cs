@@ -35,10 +35,11 @@ namespace PerfectFrame.Tests
             using (MainForm form = Ui.ShowMainForm())
             {
                 ContentForm canvas = Ui.Canvas(form);
-                Drop(canvas, Ui.Image(400, 300, Color.Red, ".png"), 240, 135);
+                // A JPEG file, as a user has it: libgdiplus loads it as 24 bpp.
+                Drop(canvas, Ui.Image(400, 300, Color.Red, ".jpg"), 240, 135);
 
                 // A photo smaller than its cell keeps its size and is centred in it.
-                Assert.Equal("png", ConfigData.photo[0].fileFormat);
+                Assert.Equal("jpg", ConfigData.photo[0].fileFormat);
                 Assert.Equal(1, ConfigData.photo[0].scale);
                 Assert.Equal(400, ConfigData.photo[0].scaleWidth);
                 Assert.Equal(new PointF(280, 120), ConfigData.photo[0].position);
@@ -52,10 +53,11 @@ namespace PerfectFrame.Tests
                 Assert.True(Ui.Near(Color.Red, Ui.Picture(form).GetPixel(152, 77)));
                 Assert.False(Ui.Near(Color.Red, Ui.Picture(form).GetPixel(148, 77)));
 
-                Ui.Raise(canvas, "OnMouseWheel", new HandledMouseEventArgs(MouseButtons.None, 0, 240, 135, 120));
+                // Mono raises the wheel with a plain MouseEventArgs.
+                Ui.Raise(canvas, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 240, 135, 120));
                 Assert.Equal(0.95, ConfigData.photo[0].scale, 6);
                 Assert.Equal(380, ConfigData.photo[0].scaleWidth, 6);
-                Ui.Raise(canvas, "OnMouseWheel", new HandledMouseEventArgs(MouseButtons.None, 0, 240, 135, -120));
+                Ui.Raise(canvas, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 240, 135, -120));
                 Assert.Equal(0.9975, ConfigData.photo[0].scale, 6);
 
                 Ui.Raise(canvas, "OnMouseDown", Mouse(MouseButtons.Right, 240, 135));

@@ -157,7 +157,7 @@ namespace PerfectFrame.Tests
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     g.Clear(color);
-                bitmap.Save(path, extension == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
+                bitmap.Save(path, extension == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : extension == ".jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
             }
             return path;
         }
