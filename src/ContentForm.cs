@@ -99,7 +99,7 @@ namespace PerfectFrame
         /// Photo position at the moment of the press, the base for dragging.
         /// </summary>
         private PointF oldImagePos;
-        private const int PI = 3;
+        private const double PI = Math.PI;
         TrackBar dynamicTrackBar;
 
         private void InitializeComponent()

@@ -93,5 +93,45 @@ namespace PerfectFrame.Tests
                 Assert.Equal(-1, Ui.Call(canvas, "pointerInsideFrame", 3, new Point(100, 100), true));
             }
         }
+
+        /// <summary>
+        /// How far the point at that angle on a circle of radius 40 lies from where the circle
+        /// touches the line: 0 for the end of an arc that joins the line.
+        /// </summary>
+        private static double FromTouchPoint(PointF centre, double degrees, LineData line)
+        {
+            double dx = line.point2.X - line.point1.X, dy = line.point2.Y - line.point1.Y;
+            double t = ((centre.X - line.point1.X) * dx + (centre.Y - line.point1.Y) * dy) / (dx * dx + dy * dy);
+            double x = centre.X + 40 * System.Math.Cos(degrees * System.Math.PI / 180) - (line.point1.X + t * dx);
+            double y = centre.Y + 40 * System.Math.Sin(degrees * System.Math.PI / 180) - (line.point1.Y + t * dy);
+            return System.Math.Sqrt(x * x + y * y);
+        }
+
+        [Fact]
+        public void RoundedCornerArcsJoinTheEdgesOfATriangle()
+        {
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                ConfigData.frameIndex = 3;
+                ConfigData.roundCorners = 80;
+                form.frameIndexChanged();
+                ContentForm canvas = Ui.Canvas(form);
+                LineData[] lines = ConfigData.frame[3].photoContainer[0].line;
+
+                // The right-angled corner and the two slanted ones: each arc (radius 40, inside its
+                // square) starts on the edge before the corner and ends on the edge after it.
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    LineData next = lines[(i + 1) % lines.Length];
+                    object[] args = { lines[i], next, 80.0, 0.0, new PointF(), 0.0, 0.0 };
+                    Assert.True((bool)Ui.Call(canvas, "createInsideCircleInTwoLines", args));
+                    PointF square = (PointF)args[4];
+                    PointF centre = new PointF(square.X + 40, square.Y + 40);
+                    double start = (double)args[5], sweep = (double)args[6];
+                    Assert.Equal(0, FromTouchPoint(centre, start, lines[i]), 0);
+                    Assert.Equal(0, FromTouchPoint(centre, start + sweep, next), 0);
+                }
+            }
+        }
     }
 }
