@@ -465,7 +465,7 @@ namespace PerfectFrame
             this._contentTitleBarForm.TopLevel = false;
             this._contentTitleBarForm.Parent = this;
             this._contentTitleBarForm.FormBorderStyle = FormBorderStyle.None;
-            this._contentTitleBarForm.Width = this._contentTitleBarForm.Parent.Width;
+            this._contentTitleBarForm.Width = this.ClientSize.Width - (this.tabControl1.Left + this.tabControl1.Width);
             this._contentTitleBarForm.Top = this.tabControl1.Top;
             this._contentTitleBarForm.Left = this.tabControl1.Left + this.tabControl1.Width;
             this._contentTitleBarForm.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
@@ -511,8 +511,8 @@ namespace PerfectFrame
         }
 
         /// <summary>
-        /// Runs on a worker thread started from the menu handler. Menus and tabs are disabled for
-        /// the whole load so the user cannot edit ConfigData while it is being overwritten.
+        /// Runs on a worker thread started from the menu handler, which disables the menus and tabs
+        /// before it starts, so the user cannot edit ConfigData while it is being overwritten.
         /// </summary>
         private void openProject(object fileName) {
             this.changeControlItemsStat(false);
@@ -523,91 +523,104 @@ namespace PerfectFrame
             // The reader must consume fields in exactly the order, and with exactly the types,
             // that saveProject writes them. Any field added to one method has to be added at the
             // same place in the other, or every later field is read from the wrong offset.
-            FileStream fs = new FileStream(openFileName, FileMode.Open);
-            BinaryReader br = new BinaryReader(fs);
+            FileStream fs = null;
+            BinaryReader br = null;
 
             int value;
             MemoryStream ms;
 
-            // load data from the formbinaryData
-            ConfigData.frameIndex = br.ReadInt32();
-			ConfigData.format = (FormatData)br.ReadInt32();
-			ConfigData.width = br.ReadInt32();
-			ConfigData.height = br.ReadInt32();
-			ConfigData.aspectRatio = (AspectRatioData)br.ReadInt32();
-            this._contentContainerForm._contentForm.updateProgressBarValue(10);
+            try {
+                fs = new FileStream(openFileName, FileMode.Open);
+                br = new BinaryReader(fs);
 
-			ConfigData.backgroundColorType = br.ReadInt32();
-			ConfigData.backgroundColor1 = Color.FromArgb(br.ReadInt32());
-			ConfigData.backgroundColor2 = Color.FromArgb(br.ReadInt32());
+                // load data from the formbinaryData
+                ConfigData.frameIndex = br.ReadInt32();
+				ConfigData.format = (FormatData)br.ReadInt32();
+				ConfigData.width = br.ReadInt32();
+				ConfigData.height = br.ReadInt32();
+				ConfigData.aspectRatio = (AspectRatioData)br.ReadInt32();
+                this._contentContainerForm._contentForm.updateProgressBarValue(10);
 
-			value = br.ReadInt32();
-			if (value > 0) {
-				ms = new MemoryStream(br.ReadBytes(value));
-				ConfigData.backgroundPattern = Image.FromStream(ms);
-				ms.Dispose();
-			}
+				ConfigData.backgroundColorType = br.ReadInt32();
+				ConfigData.backgroundColor1 = Color.FromArgb(br.ReadInt32());
+				ConfigData.backgroundColor2 = Color.FromArgb(br.ReadInt32());
 
-			value = br.ReadInt32();
-			if (value > 0) {
-				ms = new MemoryStream(br.ReadBytes(value));
-				ConfigData.backgroundImage = Image.FromStream(ms);
-				ms.Dispose();
-			}
-			ConfigData.backgroundImagePosition = (BackgroundImagePositionData)br.ReadInt32();
-            this._contentContainerForm._contentForm.updateProgressBarValue(30);
-
-			ConfigData.margin = br.ReadInt32();
-			ConfigData.spacing = br.ReadInt32();
-			ConfigData.roundCorners = br.ReadInt32();
-			ConfigData.photoBackgroundColorType = br.ReadInt32();
-			ConfigData.photoBackgroundColor1 = Color.FromArgb(br.ReadInt32());
-			ConfigData.photoBackgroundColor2 = Color.FromArgb(br.ReadInt32());
-			ConfigData.dropShadow = br.ReadInt32();
-            this._contentContainerForm._contentForm.updateProgressBarValue(50);
-
-			ConfigData.showDescription = br.ReadInt32();
-			ConfigData.alignment = (AlignmentData)br.ReadInt32();
-			ConfigData.descTextColorType = br.ReadInt32();
-			ConfigData.descTextColor1 = Color.FromArgb(br.ReadInt32());
-			ConfigData.descTextColor2 = Color.FromArgb(br.ReadInt32());
-			ConfigData.descTextShadowColor = br.ReadString();
-			ConfigData.fontName = br.ReadString();
-			ConfigData.fontSize = br.ReadInt32();
-			ConfigData.numOfLine = br.ReadInt32();
-			ConfigData.line1 = br.ReadString();
-			ConfigData.line2 = br.ReadString();
-			ConfigData.line3 = br.ReadString();
-            this._contentContainerForm._contentForm.updateProgressBarValue(70);
-
-			// When a slot's length is 0, nothing further is read for it, and the slot is emptied.
-			for (int i = 0; i < 10; i++) {
 				value = br.ReadInt32();
 				if (value > 0) {
 					ms = new MemoryStream(br.ReadBytes(value));
-					ConfigData.photo[i].image = Image.FromStream(ms);
-					ms.Dispose();
+					// The stream stays open: GDI+ reads an image from its stream for as long as the
+					// image lives.
+					ConfigData.backgroundPattern = Image.FromStream(ms);
+				}
+				else ConfigData.backgroundPattern = null;
 
+				value = br.ReadInt32();
+				if (value > 0) {
+					ms = new MemoryStream(br.ReadBytes(value));
+					ConfigData.backgroundImage = Image.FromStream(ms);
+				}
+				else ConfigData.backgroundImage = null;
+				ConfigData.backgroundImagePosition = (BackgroundImagePositionData)br.ReadInt32();
+                this._contentContainerForm._contentForm.updateProgressBarValue(30);
+
+				ConfigData.margin = br.ReadInt32();
+				ConfigData.spacing = br.ReadInt32();
+				ConfigData.roundCorners = br.ReadInt32();
+				ConfigData.photoBackgroundColorType = br.ReadInt32();
+				ConfigData.photoBackgroundColor1 = Color.FromArgb(br.ReadInt32());
+				ConfigData.photoBackgroundColor2 = Color.FromArgb(br.ReadInt32());
+				ConfigData.dropShadow = br.ReadInt32();
+                this._contentContainerForm._contentForm.updateProgressBarValue(50);
+
+				ConfigData.showDescription = br.ReadInt32();
+				ConfigData.alignment = (AlignmentData)br.ReadInt32();
+				ConfigData.descTextColorType = br.ReadInt32();
+				ConfigData.descTextColor1 = Color.FromArgb(br.ReadInt32());
+				ConfigData.descTextColor2 = Color.FromArgb(br.ReadInt32());
+				ConfigData.descTextShadowColor = br.ReadString();
+				ConfigData.fontName = br.ReadString();
+				ConfigData.fontSize = br.ReadInt32();
+				ConfigData.numOfLine = br.ReadInt32();
+				ConfigData.line1 = br.ReadString();
+				ConfigData.line2 = br.ReadString();
+				ConfigData.line3 = br.ReadString();
+                this._contentContainerForm._contentForm.updateProgressBarValue(70);
+
+				// When a slot's length is 0, nothing further is read for it, and the slot is emptied.
+				for (int i = 0; i < 10; i++) {
 					value = br.ReadInt32();
 					if (value > 0) {
 						ms = new MemoryStream(br.ReadBytes(value));
-						ConfigData.photo[i].scaledBitmap = Image.FromStream(ms) as Bitmap;
-						ms.Dispose();
+						ConfigData.photo[i].image = Image.FromStream(ms);
+
+						value = br.ReadInt32();
+						if (value > 0) {
+							ms = new MemoryStream(br.ReadBytes(value));
+							ConfigData.photo[i].scaledBitmap = Image.FromStream(ms) as Bitmap;
+						}
+
+						ConfigData.photo[i].position.X = (float)br.ReadDouble();
+						ConfigData.photo[i].position.Y = (float)br.ReadDouble();
+						ConfigData.photo[i].scale = br.ReadDouble();
+						ConfigData.photo[i].scaleWidth = br.ReadDouble();
+						ConfigData.photo[i].scaleHeight = br.ReadDouble();
+						ConfigData.photo[i].fileFormat = br.ReadString();
 					}
-
-					ConfigData.photo[i].position.X = (float)br.ReadDouble();
-					ConfigData.photo[i].position.Y = (float)br.ReadDouble();
-					ConfigData.photo[i].scale = br.ReadDouble();
-					ConfigData.photo[i].scaleWidth = br.ReadDouble();
-					ConfigData.photo[i].scaleHeight = br.ReadDouble();
-					ConfigData.photo[i].fileFormat = br.ReadString();
+					else ConfigData.photo[i] = new ImageData();
 				}
-				else ConfigData.photo[i] = new ImageData();
-			}
-            this._contentContainerForm._contentForm.updateProgressBarValue(90);
-
-			br.Close();
-			fs.Close();
+                this._contentContainerForm._contentForm.updateProgressBarValue(90);
+            }
+            catch (Exception ex) {
+                // A file that cannot be opened or read to its end (locked, cut short, of another
+                // format) is reported, and what was read before the failure stays loaded.
+                this.BeginInvoke(new ChangeControl(delegate() {
+                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+            }
+            finally {
+                if (br != null) br.Close();
+                if (fs != null) fs.Close();
+            }
 
 			// update UI
             this.updateData_ThreadSafe();
@@ -626,128 +639,142 @@ namespace PerfectFrame
 
             string saveFileName = fileName as string;
 
-            FileStream fs = new FileStream(saveFileName, FileMode.Create);
-            BinaryWriter bw = new BinaryWriter(fs);
+            FileStream fs = null;
+            BinaryWriter bw = null;
 
             byte[] buffer;
             MemoryStream ms;
 
-            // save data into the formbinaryData
-            bw.Write(ConfigData.frameIndex);
-            bw.Write((int)ConfigData.format);
-            bw.Write((int)ConfigData.width);
-            bw.Write((int)ConfigData.height);
-            bw.Write((int)ConfigData.aspectRatio);
-            this._contentContainerForm._contentForm.updateProgressBarValue(10);
+            try {
+                fs = new FileStream(saveFileName, FileMode.Create);
+                bw = new BinaryWriter(fs);
 
-			bw.Write(ConfigData.backgroundColorType);
-			bw.Write(ConfigData.backgroundColor1.ToArgb());
-			bw.Write(ConfigData.backgroundColor2.ToArgb());
+                // save data into the formbinaryData
+                bw.Write(ConfigData.frameIndex);
+                bw.Write((int)ConfigData.format);
+                bw.Write((int)ConfigData.width);
+                bw.Write((int)ConfigData.height);
+                bw.Write((int)ConfigData.aspectRatio);
+                this._contentContainerForm._contentForm.updateProgressBarValue(10);
 
-			if (ConfigData.backgroundPattern == null) {
-				bw.Write(0);
-			}
-            else {
-				buffer = new byte[0];
-				using (ms = new MemoryStream()) {
-					ConfigData.backgroundPattern.Save(ms, ImageFormat.Png);
-					// MemoryStream.ToArray still returns the buffer after Close, so the bytes are
-					// taken after the stream is closed.
-					ms.Close();
-					buffer = ms.ToArray();
-				}
-				bw.Write(buffer.Length);
-				bw.Write(buffer);
-			}
+				bw.Write(ConfigData.backgroundColorType);
+				bw.Write(ConfigData.backgroundColor1.ToArgb());
+				bw.Write(ConfigData.backgroundColor2.ToArgb());
 
-			if (ConfigData.backgroundImage == null) {
-				bw.Write(0);
-            }
-            else {
-				buffer = new byte[0];
-				using(ms = new MemoryStream()){
-					ConfigData.backgroundImage.Save(ms, ImageFormat.Png);
-					ms.Close();
-					buffer = ms.ToArray();
-				}
-				bw.Write(buffer.Length);
-				bw.Write(buffer);
-			}
-
-			bw.Write((int)ConfigData.backgroundImagePosition);
-            this._contentContainerForm._contentForm.updateProgressBarValue(30);
-
-			bw.Write((int)ConfigData.margin);
-			bw.Write((int)ConfigData.spacing);
-			bw.Write((int)ConfigData.roundCorners);
-			bw.Write(ConfigData.photoBackgroundColorType);
-			bw.Write(ConfigData.photoBackgroundColor1.ToArgb());
-			bw.Write(ConfigData.photoBackgroundColor2.ToArgb());
-			bw.Write(ConfigData.dropShadow);
-            this._contentContainerForm._contentForm.updateProgressBarValue(50);
-
-			bw.Write(ConfigData.showDescription);
-			bw.Write((int)ConfigData.alignment);
-			bw.Write(ConfigData.descTextColorType);
-			bw.Write(ConfigData.descTextColor1.ToArgb());
-			bw.Write(ConfigData.descTextColor2.ToArgb());
-			bw.Write(ConfigData.descTextShadowColor);
-			bw.Write(ConfigData.fontName);
-			bw.Write(ConfigData.fontSize);
-			bw.Write(ConfigData.numOfLine);
-			bw.Write(ConfigData.line1);
-			bw.Write(ConfigData.line2);
-			bw.Write(ConfigData.line3);
-            this._contentContainerForm._contentForm.updateProgressBarValue(70);
-
-			// Always 10 slots, used or not, so the reader's fixed loop of 10 stays aligned. An
-			// empty slot is a single 0, with no scaled bitmap, position or scale after it.
-			for (int i = 0; i < 10; i++) {
-				if (ConfigData.photo[i].image == null) {
+				if (ConfigData.backgroundPattern == null) {
 					bw.Write(0);
-                }
+				}
                 else {
 					buffer = new byte[0];
-					using(ms = new MemoryStream()){
-						// Every image is re-encoded as PNG whatever its source format. The
-						// original format string is kept separately in fileFormat.
-						ConfigData.photo[i].image.Save(ms, ImageFormat.Png);
+					using (ms = new MemoryStream()) {
+						// Images are encoded on the UI thread, which draws them too: GDI+ lets one
+						// thread at a time use an image.
+						this.Invoke(new MethodInvoker(delegate() { ConfigData.backgroundPattern.Save(ms, ImageFormat.Png); }));
+						// MemoryStream.ToArray still returns the buffer after Close, so the bytes are
+						// taken after the stream is closed.
 						ms.Close();
 						buffer = ms.ToArray();
 					}
 					bw.Write(buffer.Length);
 					bw.Write(buffer);
+				}
 
-					// The scaled bitmap and the numeric fields after it are written only for slots
-					// that have an image. openProject reads them only under the same condition.
-					if (ConfigData.photo[i].scaledBitmap == null) {
-						bw.Write(0);
+				if (ConfigData.backgroundImage == null) {
+					bw.Write(0);
+                }
+                else {
+					buffer = new byte[0];
+					using(ms = new MemoryStream()){
+						this.Invoke(new MethodInvoker(delegate() { ConfigData.backgroundImage.Save(ms, ImageFormat.Png); }));
+						ms.Close();
+						buffer = ms.ToArray();
 					}
+					bw.Write(buffer.Length);
+					bw.Write(buffer);
+				}
+
+				bw.Write((int)ConfigData.backgroundImagePosition);
+                this._contentContainerForm._contentForm.updateProgressBarValue(30);
+
+				bw.Write((int)ConfigData.margin);
+				bw.Write((int)ConfigData.spacing);
+				bw.Write((int)ConfigData.roundCorners);
+				bw.Write(ConfigData.photoBackgroundColorType);
+				bw.Write(ConfigData.photoBackgroundColor1.ToArgb());
+				bw.Write(ConfigData.photoBackgroundColor2.ToArgb());
+				bw.Write(ConfigData.dropShadow);
+                this._contentContainerForm._contentForm.updateProgressBarValue(50);
+
+				bw.Write(ConfigData.showDescription);
+				bw.Write((int)ConfigData.alignment);
+				bw.Write(ConfigData.descTextColorType);
+				bw.Write(ConfigData.descTextColor1.ToArgb());
+				bw.Write(ConfigData.descTextColor2.ToArgb());
+				bw.Write(ConfigData.descTextShadowColor);
+				bw.Write(ConfigData.fontName);
+				bw.Write(ConfigData.fontSize);
+				bw.Write(ConfigData.numOfLine);
+				bw.Write(ConfigData.line1);
+				bw.Write(ConfigData.line2);
+				bw.Write(ConfigData.line3);
+                this._contentContainerForm._contentForm.updateProgressBarValue(70);
+
+				// Always 10 slots, used or not, so the reader's fixed loop of 10 stays aligned. An
+				// empty slot is a single 0, with no scaled bitmap, position or scale after it.
+				for (int i = 0; i < 10; i++) {
+					if (ConfigData.photo[i].image == null) {
+						bw.Write(0);
+                    }
                     else {
 						buffer = new byte[0];
 						using(ms = new MemoryStream()){
-							ConfigData.photo[i].scaledBitmap.Save(ms, ImageFormat.Png);
+							// Every image is re-encoded as PNG whatever its source format. The
+							// original format string is kept separately in fileFormat.
+							this.Invoke(new MethodInvoker(delegate() { ConfigData.photo[i].image.Save(ms, ImageFormat.Png); }));
 							ms.Close();
 							buffer = ms.ToArray();
 						}
 						bw.Write(buffer.Length);
 						bw.Write(buffer);
+
+						// The scaled bitmap and the numeric fields after it are written only for slots
+						// that have an image. openProject reads them only under the same condition.
+						if (ConfigData.photo[i].scaledBitmap == null) {
+							bw.Write(0);
+						}
+                        else {
+							buffer = new byte[0];
+							using(ms = new MemoryStream()){
+								this.Invoke(new MethodInvoker(delegate() { ConfigData.photo[i].scaledBitmap.Save(ms, ImageFormat.Png); }));
+								ms.Close();
+								buffer = ms.ToArray();
+							}
+							bw.Write(buffer.Length);
+							bw.Write(buffer);
+						}
+
+						// Position is stored as doubles even though X and Y are floats, and
+						// openProject narrows them back with a cast.
+						bw.Write((double)ConfigData.photo[i].position.X);
+						bw.Write((double)ConfigData.photo[i].position.Y);
+						bw.Write(ConfigData.photo[i].scale);
+						bw.Write(ConfigData.photo[i].scaleWidth);
+						bw.Write(ConfigData.photo[i].scaleHeight);
+						bw.Write(ConfigData.photo[i].fileFormat);
 					}
-
-					// Position is stored as doubles even though X and Y are floats, and
-					// openProject narrows them back with a cast.
-					bw.Write((double)ConfigData.photo[i].position.X);
-					bw.Write((double)ConfigData.photo[i].position.Y);
-					bw.Write(ConfigData.photo[i].scale);
-					bw.Write(ConfigData.photo[i].scaleWidth);
-					bw.Write(ConfigData.photo[i].scaleHeight);
-					bw.Write(ConfigData.photo[i].fileFormat);
 				}
-			}
-            this._contentContainerForm._contentForm.updateProgressBarValue(90);
-
-			bw.Close();
-			fs.Close();
+                this._contentContainerForm._contentForm.updateProgressBarValue(90);
+            }
+            catch (Exception ex) {
+                // A file that cannot be written or a picture that cannot be encoded is reported.
+                this.BeginInvoke(new ChangeControl(delegate() {
+                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+            }
+            finally {
+                if (bw != null) bw.Close();
+                if (fs != null) fs.Close();
+            }
 
 			this._contentContainerForm._contentForm.updateProgressBarValue(100);
             this._contentContainerForm._contentForm.hideProgressBar();
@@ -928,7 +955,8 @@ namespace PerfectFrame
 
             if (dlg.ShowDialog() == DialogResult.OK) {
                 // A new Thread is a foreground thread by default, so the application stays alive
-                // until the save finishes.
+                // until the save finishes. The menus and tabs are disabled before it starts.
+                this.changeControlItemsStat(false);
                 Thread t = new Thread(new ParameterizedThreadStart(saveProject));
                 t.Start(dlg.FileName);
             }
@@ -947,25 +975,27 @@ namespace PerfectFrame
             dlg.FilterIndex = 1;
 
             if (dlg.ShowDialog() == DialogResult.OK) {
+                this.changeControlItemsStat(false);
                 Thread t = new Thread(new ParameterizedThreadStart(openProject));
                 t.Start(dlg.FileName);
             }
         }
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e) {
-            // This relative path is resolved against the process's current directory.
-            Process.Start("help.chm");
+            // help.chm lies beside the program, whatever the current directory.
+            Process.Start(Path.Combine(Application.StartupPath, "help.chm"));
         }
 
         /// <summary>
         /// Sends mouse-wheel messages to the window under the cursor instead of the focused one.
-        /// LParam holds screen coordinates, x in the low 16 bits and y in the high 16 bits. For
-        /// example, 0x01F40064 gives x = 100 and y = 500.
+        /// LParam holds screen coordinates, x in the low 16 bits and y in the high 16 bits, both
+        /// signed (negative on a monitor left of or above the primary one). For example, 0x01F40064
+        /// gives x = 100 and y = 500.
         /// </summary>
         protected bool PreFilterMessage(ref Message m) {
             // 522 is WM_MOUSEWHEEL
             if (m.Msg == 522) {
-                Point p = new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16);
+                Point p = new Point((short)(m.LParam.ToInt32() & 0xFFFF), m.LParam.ToInt32() >> 16);
                 IntPtr control = Win32Methods.WindowFromPoint(p);
 
                 // The target must differ from the original window, or the resent message would be
@@ -1042,7 +1072,7 @@ namespace PerfectFrame
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
             // F1 is handled here so it opens help whichever child control has focus.
             if (keyData == Keys.F1) {
-                Process.Start("help.chm");
+                Process.Start(Path.Combine(Application.StartupPath, "help.chm"));
                 return true;
             }
 

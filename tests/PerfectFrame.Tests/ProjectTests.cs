@@ -55,6 +55,7 @@ namespace PerfectFrame.Tests
                 ConfigData.setFormat(FormatData.fd1920_1080);
                 ConfigData.backgroundColor1 = Color.Green;
                 ConfigData.backgroundImage = null;
+                ConfigData.backgroundPattern = new Bitmap(8, 8);
                 ConfigData.margin = 0;
                 ConfigData.showDescription = 1;
                 ConfigData.line3 = "changed";
@@ -66,6 +67,7 @@ namespace PerfectFrame.Tests
                 Assert.Equal(FormatData.fd1024_768, ConfigData.format);
                 Assert.Equal(Color.Blue.ToArgb(), ConfigData.backgroundColor1.ToArgb());
                 Assert.Equal(new Size(20, 10), ConfigData.backgroundImage.Size);
+                Assert.Null(ConfigData.backgroundPattern);
                 Assert.Equal(BackgroundImagePositionData.bipTile, ConfigData.backgroundImagePosition);
                 Assert.Equal(12, ConfigData.margin);
                 Assert.Equal(1, ConfigData.dropShadow);
@@ -86,6 +88,42 @@ namespace PerfectFrame.Tests
                 Assert.Equal("Right", Ui.Find<ComboBox>(description, "alignmentComboBox").Text);
                 Assert.True(Ui.Find<TextBox>(description, "line3TextBox").Bottom <= description.Height);
                 Assert.Equal(new Size(512, 384), canvas.Size);
+            }
+        }
+
+        /// <summary>
+        /// Runs the menu item on a file it cannot read or write: the failure is shown in a message
+        /// box, the file is closed and the menus come back.
+        /// </summary>
+        private static void Fail(MainForm form, string menuItem, string path)
+        {
+            Form shown = null;
+            Ui.WhenShown("MessageBoxForm", box =>
+            {
+                shown = box;
+                box.Controls.OfType<Button>().First().PerformClick();
+            });
+            Run(form, menuItem, path);
+            Ui.PumpUntil(() => shown != null);
+            Assert.Equal(form.Text, shown.Text);
+            Assert.True(Ui.Field<MenuStrip>(form, "menuStrip1").Enabled);
+            if (File.Exists(path))
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+        }
+
+        [Fact]
+        public void ProjectFilesThatCannotBeReadOrWrittenAreReported()
+        {
+            using (MainForm form = Ui.ShowMainForm())
+            {
+                Directory.CreateDirectory(Ui.Files);
+                string project = Path.Combine(Ui.Files, "cut.pfj");
+                Run(form, "saveProjectToolStripMenuItem", project);
+                byte[] bytes = File.ReadAllBytes(project);
+                File.WriteAllBytes(project, bytes.Take(bytes.Length / 2).ToArray());
+                Fail(form, "openProjectToolStripMenuItem", project);
+
+                Fail(form, "saveProjectToolStripMenuItem", Path.Combine(Ui.Files, "missing", "collage.pfj"));
             }
         }
     }
