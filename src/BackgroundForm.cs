@@ -321,8 +321,9 @@ namespace PerfectFrame {
 			SolidBrush fillBrush = new SolidBrush(c);
 			
 			Color drawPenColor;
-			// A black swatch gets a white frame so the frame stays visible against the fill.
-			if (c == Color.Black) {
+			// A black swatch gets a white frame so the frame stays visible against the fill. The
+			// colour dialog gives black as an unnamed colour, so the values are compared.
+			if (c.ToArgb() == Color.Black.ToArgb()) {
 				drawPenColor = Color.White;
 			} else {
 				drawPenColor = Color.Black;
@@ -356,12 +357,23 @@ namespace PerfectFrame {
 			drawPen.Dispose();
 			fillBrush.Dispose();
 			
+			// The bitmap the swatch showed is freed, and each swatch keeps its bitmap in its own
+			// field for Dispose.
+			Image oldBitmap = colorPictureBox.Image;
 			colorPictureBox.Image = this.colorPictureBitmap1;
+			if (oldBitmap != null) {
+				oldBitmap.Dispose();
+			}
+			if (colorPictureBoxIndex != 0) {
+				this.colorPictureBitmap2 = this.colorPictureBitmap1;
+				this.colorPictureBitmap1 = this.colorPictureBox1.Image as Bitmap;
+			}
 		}
 		
 		
 		private void drawPatternBox() {
 			Pen drawPen = new Pen(Color.Black);
+			Bitmap oldBitmap = this.patternPictureBitmap;
 			
 			this.patternPictureBitmap = new Bitmap(this.patternPictureBox.Width, this.patternPictureBox.Height);
 			
@@ -402,11 +414,15 @@ namespace PerfectFrame {
 			drawPen.Dispose();
 			
 			this.patternPictureBox.Image = this.patternPictureBitmap;
+			if (oldBitmap != null) {
+				oldBitmap.Dispose();
+			}
 		}
 		
 		
 		private void drawBackgroundImageBox() {
 			Pen drawPen = new Pen(Color.Black);
+			Bitmap oldBitmap = this.imagePictureBitmap;
 			
 			this.imagePictureBitmap = new Bitmap(this.imagePictureBox.Width, this.imagePictureBox.Height);
 			
@@ -444,6 +460,9 @@ namespace PerfectFrame {
 			drawPen.Dispose();
 			
 			this.imagePictureBox.Image = this.imagePictureBitmap;
+			if (oldBitmap != null) {
+				oldBitmap.Dispose();
+			}
 		}
 		
 		
@@ -495,15 +514,22 @@ namespace PerfectFrame {
 			openFileDialog.Title = "Please select an image to be used as background";
 			
 			if (openFileDialog.ShowDialog() == DialogResult.OK) {
-				// The old image is disposed before it is replaced. Image.FromFile keeps the file
-				// open for as long as the image lives.
-				if (ConfigData.backgroundImage != null) {
-					ConfigData.backgroundImage.Dispose();
-					ConfigData.backgroundImage = null;
+				// The new image is loaded first, so a file that is no image (GDI+ throws
+				// OutOfMemoryException for it) is reported and leaves the old one in place. The old
+				// image is disposed before it is replaced. Image.FromFile keeps the file open for
+				// as long as the image lives.
+				try {
+					Image image = Image.FromFile(openFileDialog.FileName);
+					if (ConfigData.backgroundImage != null) {
+						ConfigData.backgroundImage.Dispose();
+						ConfigData.backgroundImage = null;
+					}
+					
+					ConfigData.backgroundImage = image;
+					this.drawBackgroundImageBox();
+				} catch (OutOfMemoryException) {
+					MessageBox.Show(this, openFileDialog.FileName + " is not an image.", this.mainControl.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				
-				ConfigData.backgroundImage = Image.FromFile(openFileDialog.FileName);
-				this.drawBackgroundImageBox();
 			}
 			
 			// Runs even when the dialog is cancelled and nothing changed.

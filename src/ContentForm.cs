@@ -934,6 +934,8 @@ namespace PerfectFrame
                 SolidBrush myBrush1 = new SolidBrush(Color.Gray);
                 myGraphics.FillPath(shadowBrush, myPathClone);
                 shadowBrush.Dispose();
+                myBrush1.Dispose();
+                myPathClone.Dispose();
             }
 
 
@@ -942,6 +944,7 @@ namespace PerfectFrame
             {
                 SolidBrush myBrush = new SolidBrush(ConfigData.photoBackgroundColor1);
                 myGraphics.FillPath(myBrush, myPath);
+                myBrush.Dispose();
             }
             else
             {
@@ -959,6 +962,7 @@ namespace PerfectFrame
                 // so the colours in a cell depend on where it sits in the collage.
                 System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Convert.ToInt32(ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].right), Convert.ToInt32(ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].bottom)), ConfigData.photoBackgroundColor1, ConfigData.photoBackgroundColor2, drawingMode);
                 myGraphics.FillPath(myBrush, myPath);
+                myBrush.Dispose();
             } //if (ConfigData.photoBackgroundColorType == 0)
 
             // Draw Photo
@@ -2125,6 +2129,10 @@ namespace PerfectFrame
             {
                 return;
             }
+            if (displayGraphics != null)
+            {
+                displayGraphics.Dispose();
+            }
             displayGraphics = this.CreateGraphics();
             displayGraphics.DrawImage(mybitmap, 0, 0);
         }
@@ -2251,9 +2259,9 @@ namespace PerfectFrame
 
         /// <summary>
         /// Any press closes the zoom slider. Over a gap between cells (flags set by MouseMove), a
-        /// press starts a divider drag and collects the corners to move. Otherwise it selects the
-        /// cell under the pointer for photo dragging (left button) or the context menu (right
-        /// button).
+        /// left press starts a divider drag and collects the corners to move, and any other press
+        /// does nothing. Otherwise it selects the cell under the pointer for photo dragging (left
+        /// button) or the context menu (right button).
         /// </summary>
         private void ContentForm_MouseDown(object sender, MouseEventArgs e)
         {
@@ -2265,10 +2273,10 @@ namespace PerfectFrame
                 dynamicTrackBar = null;
             }
             // Divider dragging takes precedence over photo selection. Only the left button
-            // collects corners.
+            // starts the drag and collects corners.
             if (frameVerticalMoveAvailable == true)
             {
-                startFrameVerticalMove = true;
+                startFrameVerticalMove = (e.Button == MouseButtons.Left);
                 if (e.Button == MouseButtons.Left)
                 {
                     startFrameVerticalMovePos.X = e.X;
@@ -2279,7 +2287,7 @@ namespace PerfectFrame
             }
             else if (frameHorizontalMoveAvailable == true)
             {
-                startFrameHorizontalMove = true;
+                startFrameHorizontalMove = (e.Button == MouseButtons.Left);
                 if (e.Button == MouseButtons.Left)
                 {
                     startFrameHorizontalMovePos.X = e.X;
@@ -3049,7 +3057,7 @@ namespace PerfectFrame
 
             if (ConfigData.backgroundPattern != null)
             {
-                Bitmap tempI = new Bitmap(Convert.ToInt32(ConfigData.backgroundPattern.Width * ConfigData.scale), Convert.ToInt32(ConfigData.backgroundPattern.Height * ConfigData.scale));
+                Bitmap tempI = new Bitmap(ConfigData.backgroundPattern.Width, ConfigData.backgroundPattern.Height);
                 Graphics tempG = Graphics.FromImage(tempI);
                 tempG.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 tempG.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
@@ -3084,10 +3092,10 @@ namespace PerfectFrame
                 Bitmap bitmapTemp1;
                 Graphics graphicsTemp1;
                 
-                bitmapTemp1 = new Bitmap(Convert.ToInt32(ConfigData.backgroundImage.Width * ConfigData.scale), Convert.ToInt32(ConfigData.backgroundImage.Height * ConfigData.scale));
+                bitmapTemp1 = new Bitmap(ConfigData.backgroundImage.Width, ConfigData.backgroundImage.Height);
                 graphicsTemp1 = Graphics.FromImage(bitmapTemp1);
                 graphicsTemp1.DrawImage(ConfigData.backgroundImage, 0, 0, bitmapTemp1.Width, bitmapTemp1.Height);
-                // Position 0 centres the image at its scaled size, 1 stretches it over the whole
+                // Position 0 centres the image at its own size, 1 stretches it over the whole
                 // area, and any other value tiles it.
                 if ((int)ConfigData.backgroundImagePosition == 0)
                 {

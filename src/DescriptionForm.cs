@@ -504,8 +504,9 @@ namespace PerfectFrame
             SolidBrush sB = new SolidBrush(c);
             Pen p;
 
-            // A white outline on a black fill keeps the swatch edge visible.
-            if (c == Color.Black)
+            // A white outline on a black fill keeps the swatch edge visible. The colour dialog
+            // gives black as an unnamed colour, so the values are compared.
+            if (c.ToArgb() == Color.Black.ToArgb())
             {
                 p = new Pen(Color.White);
             }
@@ -524,7 +525,19 @@ namespace PerfectFrame
             g1.Dispose();
             p.Dispose();
             sB.Dispose();
+            // The bitmap the swatch showed is freed, and each swatch keeps its bitmap in its own
+            // field for Dispose.
+            Image oldBitmap = pB.Image;
             pB.Image = this.descTextColorPictureBitmap1;
+            if (oldBitmap != null)
+            {
+                oldBitmap.Dispose();
+            }
+            if (colorPictureBoxIndex != 0)
+            {
+                this.descTextColorPictureBitmap2 = this.descTextColorPictureBitmap1;
+                this.descTextColorPictureBitmap1 = this.descTextColorPictureBox1.Image as Bitmap;
+            }
         }
 
         private void DescriptionForm_Load(object sender, EventArgs e)

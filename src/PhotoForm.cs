@@ -282,9 +282,9 @@ namespace PerfectFrame
 
 			Pen _penBorder;
 
-			// Color equality also compares the known-colour state. Only Color.Black itself gets
-			// the white border, and black made with FromArgb gets a black one.
-			if (c == Color.Black)
+			// Black, named or made with FromArgb (as the colour dialog gives it), gets a white
+			// border, so the values are compared.
+			if (c.ToArgb() == Color.Black.ToArgb())
 				_penBorder = new Pen(Color.White);
 			else
 				_penBorder = new Pen(Color.Black);
@@ -302,7 +302,17 @@ namespace PerfectFrame
 			_penBorder.Dispose();
 			_brush.Dispose();
 
+			// The bitmap the swatch showed is freed, and each swatch keeps its bitmap in its own
+			// field for Dispose.
+			Image oldBitmap = _pictureBox.Image;
 			_pictureBox.Image = this.backgroundColorPictureBitmap1;
+			if (oldBitmap != null)
+				oldBitmap.Dispose();
+			if (colorPictureBoxIndex != 0)
+			{
+				this.backgroundColorPictureBitmap2 = this.backgroundColorPictureBitmap1;
+				this.backgroundColorPictureBitmap1 = backgroundColorPictureBox1.Image as Bitmap;
+			}
 		}
 
 		private void PhotoForm_Load(object sender, System.EventArgs e)

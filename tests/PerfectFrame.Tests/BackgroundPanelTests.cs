@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -74,9 +75,26 @@ namespace PerfectFrame.Tests
                 Ui.Find<Button>(panel, "addImageButton").PerformClick();
                 Assert.NotNull(ConfigData.backgroundImage);
 
-                // Centre: the image, at the canvas's scale, in the middle only.
+                // A file that is no image, picked under "All files", is reported and changes
+                // nothing; the panel goes on working.
+                string text = System.IO.Path.Combine(Ui.Files, "notes.txt");
+                System.IO.File.WriteAllText(text, "no image");
+                bool reported = false;
+                Ui.WhenShown("MessageBoxForm", box =>
+                {
+                    reported = true;
+                    box.Controls.OfType<Button>().First().PerformClick();
+                });
+                Ui.Answer(text);
+                Ui.Find<Button>(panel, "addImageButton").PerformClick();
+                Assert.True(reported);
+                Assert.Equal(new Size(400, 200), ConfigData.backgroundImage.Size);
+
+                // Centre: the image, at its own size in the picture, in the middle only. On screen
+                // at 50 % it is 200 x 100.
                 Bitmap background = Ui.Background(form);
                 Assert.True(Ui.Near(Color.Blue, background.GetPixel(background.Width / 2, background.Height / 2)));
+                Assert.True(Ui.Near(Color.Blue, background.GetPixel(background.Width / 2 + 90, background.Height / 2 + 45)));
                 Assert.False(Ui.Near(Color.Blue, Top(form)));
 
                 ComboBox position = Ui.Find<ComboBox>(panel, "imagePositionComboBox");
