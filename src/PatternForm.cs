@@ -122,62 +122,65 @@ namespace PerfectFrame
             ClientSize = size;
 
             //Make image list show
-            this.imageList.Images.Add(this.getPatternFileName(0));
+            // Once its handle exists the image list copies each image as it is added, so every
+            // freshly loaded pattern bitmap is disposed right after.
+            IntPtr imageListHandle = this.imageList.Handle;
+            using (Bitmap pattern = this.getPatternFileName(0)) this.imageList.Images.Add(pattern);
             // Images must be added in index order 0 to 49, matching the cases of
             // getPatternFileName one for one.
-            this.imageList.Images.Add(this.getPatternFileName(1));
-            this.imageList.Images.Add(this.getPatternFileName(2));
-            this.imageList.Images.Add(this.getPatternFileName(3));
-            this.imageList.Images.Add(this.getPatternFileName(4));
-            this.imageList.Images.Add(this.getPatternFileName(5));
-            this.imageList.Images.Add(this.getPatternFileName(6));
-            this.imageList.Images.Add(this.getPatternFileName(7));
-            this.imageList.Images.Add(this.getPatternFileName(8));
-            this.imageList.Images.Add(this.getPatternFileName(9));
+            using (Bitmap pattern = this.getPatternFileName(1)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(2)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(3)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(4)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(5)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(6)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(7)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(8)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(9)) this.imageList.Images.Add(pattern);
 
-            this.imageList.Images.Add(this.getPatternFileName(10));
-            this.imageList.Images.Add(this.getPatternFileName(11));
-            this.imageList.Images.Add(this.getPatternFileName(12));
-            this.imageList.Images.Add(this.getPatternFileName(13));
-            this.imageList.Images.Add(this.getPatternFileName(14));
-            this.imageList.Images.Add(this.getPatternFileName(15));
-            this.imageList.Images.Add(this.getPatternFileName(16));
-            this.imageList.Images.Add(this.getPatternFileName(17));
-            this.imageList.Images.Add(this.getPatternFileName(18));
-            this.imageList.Images.Add(this.getPatternFileName(19));
+            using (Bitmap pattern = this.getPatternFileName(10)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(11)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(12)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(13)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(14)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(15)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(16)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(17)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(18)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(19)) this.imageList.Images.Add(pattern);
 
-            this.imageList.Images.Add(this.getPatternFileName(20));
-            this.imageList.Images.Add(this.getPatternFileName(21));
-            this.imageList.Images.Add(this.getPatternFileName(22));
-            this.imageList.Images.Add(this.getPatternFileName(23));
-            this.imageList.Images.Add(this.getPatternFileName(24));
-            this.imageList.Images.Add(this.getPatternFileName(25));
-            this.imageList.Images.Add(this.getPatternFileName(26));
-            this.imageList.Images.Add(this.getPatternFileName(27));
-            this.imageList.Images.Add(this.getPatternFileName(28));
-            this.imageList.Images.Add(this.getPatternFileName(29));
+            using (Bitmap pattern = this.getPatternFileName(20)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(21)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(22)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(23)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(24)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(25)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(26)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(27)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(28)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(29)) this.imageList.Images.Add(pattern);
 
-            this.imageList.Images.Add(this.getPatternFileName(30));
-            this.imageList.Images.Add(this.getPatternFileName(31));
-            this.imageList.Images.Add(this.getPatternFileName(32));
-            this.imageList.Images.Add(this.getPatternFileName(33));
-            this.imageList.Images.Add(this.getPatternFileName(34));
-            this.imageList.Images.Add(this.getPatternFileName(35));
-            this.imageList.Images.Add(this.getPatternFileName(36));
-            this.imageList.Images.Add(this.getPatternFileName(37));
-            this.imageList.Images.Add(this.getPatternFileName(38));
-            this.imageList.Images.Add(this.getPatternFileName(39));
+            using (Bitmap pattern = this.getPatternFileName(30)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(31)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(32)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(33)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(34)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(35)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(36)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(37)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(38)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(39)) this.imageList.Images.Add(pattern);
 
-            this.imageList.Images.Add(this.getPatternFileName(40));
-            this.imageList.Images.Add(this.getPatternFileName(41));
-            this.imageList.Images.Add(this.getPatternFileName(42));
-            this.imageList.Images.Add(this.getPatternFileName(43));
-            this.imageList.Images.Add(this.getPatternFileName(44));
-            this.imageList.Images.Add(this.getPatternFileName(45));
-            this.imageList.Images.Add(this.getPatternFileName(46));
-            this.imageList.Images.Add(this.getPatternFileName(47));
-            this.imageList.Images.Add(this.getPatternFileName(48));
-            this.imageList.Images.Add(this.getPatternFileName(49));
+            using (Bitmap pattern = this.getPatternFileName(40)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(41)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(42)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(43)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(44)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(45)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(46)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(47)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(48)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternFileName(49)) this.imageList.Images.Add(pattern);
 
             // LargeIcon view draws from LargeImageList, and its 40 by 40 ImageSize scales each
             // pattern down.
