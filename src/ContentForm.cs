@@ -722,30 +722,30 @@ namespace PerfectFrame
         /// </summary>
         private PointF getCenterLine(PointF point1, PointF point2)
         {
-            PointF point123;
+            PointF centerPoint;
             double width;
             double height;
 
-            point123 = new PointF();
+            centerPoint = new PointF();
             width = Math.Abs(Convert.ToDouble(point1.X - point2.X));
             height = Math.Abs(Convert.ToDouble(point1.Y - point2.Y));
             if (point1.X < point2.X)
             {
-                point123.X = Convert.ToSingle(point1.X + (width / 2));
+                centerPoint.X = Convert.ToSingle(point1.X + (width / 2));
             }
             else
             {
-                point123.X = Convert.ToSingle(point2.X + (width / 2));
+                centerPoint.X = Convert.ToSingle(point2.X + (width / 2));
             }
             if (point1.Y < point2.Y)
             {
-                point123.Y = Convert.ToSingle(point1.Y + (height / 2));
+                centerPoint.Y = Convert.ToSingle(point1.Y + (height / 2));
             }
             else
             {
-                point123.Y = Convert.ToSingle(point2.Y + (height / 2));
+                centerPoint.Y = Convert.ToSingle(point2.Y + (height / 2));
             }
-            return point123;
+            return centerPoint;
         } //private PointF getCenterLine(PointF point1, PointF point2)
 
         /// <summary>
@@ -758,11 +758,11 @@ namespace PerfectFrame
         {
             PointF centerPoint;
             int i;
-            bool m_0inf;
+            bool zeroM;
             bool infinityM;
 
             centerPoint = new PointF();
-            m_0inf = false;
+            zeroM = false;
             infinityM = false;
             for (i = 0; i < ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].line.GetLength(0); i++)
             {
@@ -774,9 +774,9 @@ namespace PerfectFrame
                 else if (ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].line[i].point1.Y == ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].line[i].point2.Y)
                 {
                     centerPoint.X = Convert.ToSingle(Math.Abs(ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].line[i].point1.X - ConfigData.frame[frameIndex].photoContainer[photoContainerIndex].line[i].point2.X) / 2);
-                    m_0inf = true;
+                    zeroM = true;
                 }
-                if ((m_0inf == true) & (infinityM == true))
+                if ((zeroM == true) & (infinityM == true))
                 {
                     return centerPoint;
                 }
@@ -931,10 +931,8 @@ namespace PerfectFrame
                 blend.Colors = new Color[] {Color.Transparent, Color.FromArgb(180, Color.DimGray), Color.FromArgb(180, Color.DimGray) };
                 blend.Positions = new float[] {0.0f, 0.1f, 1.0f};
                 shadowBrush.InterpolationColors = blend;
-                SolidBrush myBrush1 = new SolidBrush(Color.Gray);
                 myGraphics.FillPath(shadowBrush, myPathClone);
                 shadowBrush.Dispose();
-                myBrush1.Dispose();
                 myPathClone.Dispose();
             }
 
@@ -1028,12 +1026,10 @@ namespace PerfectFrame
             PointF p0;
             double startAngle;
             double crossAngle;
-            Pen testPen;
 
             p0 = new PointF();
             startAngle = 0;
             crossAngle = 0;
-            testPen = new Pen(Color.Black);
 
             // constructLineData ensures line[i].point2 equals line[i + 1].point1 and that the last
             // edge ends at point[0]. Every pair passed below therefore shares its break point.
@@ -1450,44 +1446,45 @@ namespace PerfectFrame
                 {
                     // circle center = breakPoint - h
                     // angle is angle of two lines correlation Y axis.
-                    double sqrt2;
+                    double verticalAngle;
                     
-                    // Neither edge is axis-aligned. sqrt2 comes from line1's slope alone, so both
-                    // edges are treated as mirror images about the axis through the break. The
-                    // four cases read the corner's direction: both far ends below the break means
-                    // it points up, both above means down, both left means it points right, and
-                    // both right means left. The centre stays on the axis through the break, so
-                    // one coordinate is simply the break minus h. The sweep is 2 * (90 - sqrt2).
+                    // Neither edge is axis-aligned. verticalAngle, line1's angle to the vertical,
+                    // comes from line1's slope alone, so both edges are treated as mirror images
+                    // about the axis through the break. The four cases read the corner's
+                    // direction: both far ends below the break means it points up, both above
+                    // means down, both left means it points right, and both right means left. The
+                    // centre stays on the axis through the break, so one coordinate is simply the
+                    // break minus h. The sweep is 2 * (90 - verticalAngle).
                     // If none of the cases holds, every ref value keeps what the previous corner
                     // left.
-                    sqrt2 = 90 - Math.Abs(Math.Atan(line1.m) * 180 / PI);
+                    verticalAngle = 90 - Math.Abs(Math.Atan(line1.m) * 180 / PI);
                     if ((line1.point1.Y > breakPoint.Y) && (line2.point2.Y > breakPoint.Y))
                     {
-                        circleCenter.Y = Convert.ToSingle(breakPoint.Y + (h / Math.Abs(Math.Sin((sqrt2 * PI) / 180))) - h);
+                        circleCenter.Y = Convert.ToSingle(breakPoint.Y + (h / Math.Abs(Math.Sin((verticalAngle * PI) / 180))) - h);
                         circleCenter.X = Convert.ToSingle(breakPoint.X - h);
-                        crossStartAngle = 180 + sqrt2;
-                        crossEndAngle = 2 * (90 - sqrt2);
+                        crossStartAngle = 180 + verticalAngle;
+                        crossEndAngle = 2 * (90 - verticalAngle);
                     }
                     else if ((line1.point1.Y < breakPoint.Y) && (line2.point2.Y < breakPoint.Y))
                     {
-                        circleCenter.Y = Convert.ToSingle(breakPoint.Y - (h / Math.Abs(Math.Sin((sqrt2 * PI) / 180))) - h);
+                        circleCenter.Y = Convert.ToSingle(breakPoint.Y - (h / Math.Abs(Math.Sin((verticalAngle * PI) / 180))) - h);
                         circleCenter.X = Convert.ToSingle(breakPoint.X - h);
-                        crossStartAngle = sqrt2;
-                        crossEndAngle = 2 * (90 - sqrt2);
+                        crossStartAngle = verticalAngle;
+                        crossEndAngle = 2 * (90 - verticalAngle);
                     }
                     else if ((line1.point1.X < breakPoint.X) && (line2.point2.X < breakPoint.X))
                     {
-                        circleCenter.X = Convert.ToSingle(breakPoint.X - (h / Math.Abs(Math.Sin(((90 - sqrt2) * PI) / 180))) - h);
+                        circleCenter.X = Convert.ToSingle(breakPoint.X - (h / Math.Abs(Math.Sin(((90 - verticalAngle) * PI) / 180))) - h);
                         circleCenter.Y = Convert.ToSingle(breakPoint.Y - h);
-                        crossStartAngle = 270 + sqrt2;
-                        crossEndAngle = 2 * (90 - sqrt2);
+                        crossStartAngle = 270 + verticalAngle;
+                        crossEndAngle = 2 * (90 - verticalAngle);
                     }
                     else if ((line1.point1.X > breakPoint.X) && (line2.point2.X > breakPoint.X))
                     {
-                        circleCenter.X = Convert.ToSingle(breakPoint.X + (h / Math.Abs(Math.Sin(((90 - sqrt2) * PI) / 180))) - h);
+                        circleCenter.X = Convert.ToSingle(breakPoint.X + (h / Math.Abs(Math.Sin(((90 - verticalAngle) * PI) / 180))) - h);
                         circleCenter.Y = Convert.ToSingle(breakPoint.Y - h);
-                        crossStartAngle = 90 + sqrt2;
-                        crossEndAngle = 2 * (90 - sqrt2);
+                        crossStartAngle = 90 + verticalAngle;
+                        crossEndAngle = 2 * (90 - verticalAngle);
                     }
                 }
             }//if(mRight == true)
@@ -1502,18 +1499,18 @@ namespace PerfectFrame
         /// </summary>
         private double getPhotoDescriptionBoxHeight()
         {
-            PointF point1123 = new PointF(0, 0);
+            PointF origin = new PointF(0, 0);
             StringFormat drawformat = new StringFormat();
             drawformat.Alignment = StringAlignment.Center;
             FontFamily fontFamily1 = new FontFamily(ConfigData.fontName);
             Font myFont = new Font(fontFamily1, Convert.ToSingle(ConfigData.fontSize), FontStyle.Regular, GraphicsUnit.Pixel);
             Graphics formGraphics = Graphics.FromHwnd(System.IntPtr.Zero);
-            SizeF temp1 = formGraphics.MeasureString("TMB", myFont, point1123, drawformat);
+            SizeF lineSize = formGraphics.MeasureString("TMB", myFont, origin, drawformat);
             fontFamily1.Dispose();
             myFont.Dispose();
             formGraphics.Dispose();
 
-            return (temp1.Height * (ConfigData.numOfLine + 1));
+            return (lineSize.Height * (ConfigData.numOfLine + 1));
         } //private double getPhotoDescriptionBoxHeight()
 
         /// <summary>
@@ -1522,18 +1519,18 @@ namespace PerfectFrame
         /// </summary>
         private SizeF getTextSize(string text)
         {
-            PointF point1123 = new PointF(0, 0);
+            PointF origin = new PointF(0, 0);
             StringFormat drawformat = new StringFormat();
             drawformat.Alignment = StringAlignment.Center;
             FontFamily fontFamily1 = new FontFamily(ConfigData.fontName);
             Font myFont = new Font(fontFamily1, Convert.ToSingle(ConfigData.fontSize), FontStyle.Regular, GraphicsUnit.Pixel);
             Graphics formGraphics = Graphics.FromHwnd(System.IntPtr.Zero);
-            SizeF temp2 = formGraphics.MeasureString(text, myFont, point1123, drawformat);
+            SizeF textSize = formGraphics.MeasureString(text, myFont, origin, drawformat);
             fontFamily1.Dispose();
             myFont.Dispose();
             formGraphics.Dispose();
 
-            return temp2;
+            return textSize;
         }
 
         /// <summary>
@@ -2147,7 +2144,6 @@ namespace PerfectFrame
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-            System.Drawing.Rectangle marginBounds = e.PageBounds;
 
             this.drawBackground(ImageExportData.iePrinter);
             this.drawContent(_index, -1, ImageExportData.iePrinter, true);
@@ -2797,10 +2793,7 @@ namespace PerfectFrame
             System.Drawing.Point p;
             OpenFileDialog openFileDialog1;
 
-            p = new Point();
             p = System.Windows.Forms.Cursor.Position;
-            p.X = p.X;
-            p.Y = p.Y;
             selectedPhotoContainer = this.pointerInsideFrame(ConfigData.frameIndex, this.PointToClient(p), false);
             if (selectedPhotoContainer < 0)
             {
@@ -3095,13 +3088,13 @@ namespace PerfectFrame
                 bitmapTemp1 = new Bitmap(ConfigData.backgroundImage.Width, ConfigData.backgroundImage.Height);
                 graphicsTemp1 = Graphics.FromImage(bitmapTemp1);
                 graphicsTemp1.DrawImage(ConfigData.backgroundImage, 0, 0, bitmapTemp1.Width, bitmapTemp1.Height);
-                // Position 0 centres the image at its own size, 1 stretches it over the whole
-                // area, and any other value tiles it.
-                if ((int)ConfigData.backgroundImagePosition == 0)
+                // bipCenter centres the image at its own size, bipStretch stretches it over the
+                // whole area, and any other value tiles it.
+                if (ConfigData.backgroundImagePosition == BackgroundImagePositionData.bipCenter)
                 {
                     tg.DrawImage(bitmapTemp1, Convert.ToSingle((fWidth - bitmapTemp1.Width) / 2), Convert.ToSingle((fHeight - bitmapTemp1.Height) / 2));
                 }
-                else if ((int)ConfigData.backgroundImagePosition == 1)
+                else if (ConfigData.backgroundImagePosition == BackgroundImagePositionData.bipStretch)
                 {
                     tg.DrawImage(bitmapTemp1, 0, 0, Convert.ToSingle(fWidth), Convert.ToSingle(fHeight));
                 }
@@ -3197,41 +3190,38 @@ namespace PerfectFrame
             
             FontFamily fontFamily1 = new FontFamily(ConfigData.fontName);
             Font myFont = new Font(fontFamily1, Convert.ToSingle(ConfigData.fontSize), FontStyle.Bold, GraphicsUnit.Pixel);
-            PointF point11;
+            PointF textPoint;
             PointF shadowPoint;
             SolidBrush shadowBrush;
-            SizeF sizeFTemp;
-            PointF point11Temp;
+            SizeF textSize;
 
-            point11Temp = new PointF();
-            point11 = point11Temp;
-            point11Temp = new PointF();
-            shadowPoint = point11Temp;
+            textPoint = new PointF();
+            shadowPoint = new PointF();
             shadowBrush = new SolidBrush(Color.FromName(ConfigData.descTextShadowColor));
-            // Alignment 0 starts at the margin, 1 centres within width - margin, and any other
+            // aLeft starts at the margin, aCenter centres within width - margin, and any other
             // value right-aligns to width - margin. Example: width 1000, margin 20 and a 200 px
             // line give a centred X of 390 and a right-aligned X of 780.
-            sizeFTemp = this.getTextSize(ConfigData.line1);
-            if ((int)ConfigData.alignment == 0)
+            textSize = this.getTextSize(ConfigData.line1);
+            if (ConfigData.alignment == AlignmentData.aLeft)
             {
-                point11.X = Convert.ToSingle(fX);
+                textPoint.X = Convert.ToSingle(fX);
             }
-            else if ((int)ConfigData.alignment == 1)
+            else if (ConfigData.alignment == AlignmentData.aCenter)
             {
-                point11.X = Convert.ToSingle((fW - sizeFTemp.Width) / 2);
+                textPoint.X = Convert.ToSingle((fW - textSize.Width) / 2);
             }
             else
             {
-                point11.X = Convert.ToSingle(fW - sizeFTemp.Width);
+                textPoint.X = Convert.ToSingle(fW - textSize.Width);
             }
-            point11.Y = Convert.ToSingle(fT + 10);
-            shadowPoint.X = point11.X + 2;
-            shadowPoint.Y = point11.Y + 1;
+            textPoint.Y = Convert.ToSingle(fT + 10);
+            shadowPoint.X = textPoint.X + 2;
+            shadowPoint.Y = textPoint.Y + 1;
                         
             if (ConfigData.descTextColorType == 0)
             {
                 formGraphicsRealSize.DrawString(ConfigData.line1, myFont, shadowBrush, shadowPoint);
-                formGraphicsRealSize.DrawString(ConfigData.line1, myFont, borderBrushF, point11);
+                formGraphicsRealSize.DrawString(ConfigData.line1, myFont, borderBrushF, textPoint);
                 
             }
             else
@@ -3240,79 +3230,79 @@ namespace PerfectFrame
                 // text.
                 if (ConfigData.line1.Length > 0)
                 {
-                    System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(point11.X), Convert.ToInt32(point11.Y), Convert.ToInt32(sizeFTemp.Width), Convert.ToInt32(sizeFTemp.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
+                    System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(textPoint.X), Convert.ToInt32(textPoint.Y), Convert.ToInt32(textSize.Width), Convert.ToInt32(textSize.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
                     formGraphicsRealSize.DrawString(ConfigData.line1, myFont, shadowBrush, shadowPoint);
-                    formGraphicsRealSize.DrawString(ConfigData.line1, myFont, myBrush, point11);
+                    formGraphicsRealSize.DrawString(ConfigData.line1, myFont, myBrush, textPoint);
                 }
             }
             
             
             if (ConfigData.numOfLine > 1)
             {
-                sizeFTemp = this.getTextSize(ConfigData.line2);
-                if ((int)ConfigData.alignment == 0)
+                textSize = this.getTextSize(ConfigData.line2);
+                if (ConfigData.alignment == AlignmentData.aLeft)
                 {
-                    point11.X = Convert.ToSingle(fX);
+                    textPoint.X = Convert.ToSingle(fX);
                 }
-                else if ((int)ConfigData.alignment == 1)
+                else if (ConfigData.alignment == AlignmentData.aCenter)
                 {
-                    point11.X = Convert.ToSingle((fW - sizeFTemp.Width) / 2);
+                    textPoint.X = Convert.ToSingle((fW - textSize.Width) / 2);
                 }
                 else
                 {
-                    point11.X = Convert.ToSingle(fW - sizeFTemp.Width);
+                    textPoint.X = Convert.ToSingle(fW - textSize.Width);
                 }
                 // Each further line goes one measured line height plus 8 px below the previous
                 // one.
-                point11.Y = point11.Y + sizeFTemp.Height + 8;
-                shadowPoint.X = point11.X + 2;
-                shadowPoint.Y = point11.Y + 1;
+                textPoint.Y = textPoint.Y + textSize.Height + 8;
+                shadowPoint.X = textPoint.X + 2;
+                shadowPoint.Y = textPoint.Y + 1;
                 if (ConfigData.descTextColorType == 0)
                 {
                     formGraphicsRealSize.DrawString(ConfigData.line2, myFont, shadowBrush, shadowPoint);
-                    formGraphicsRealSize.DrawString(ConfigData.line2, myFont, borderBrushF, point11);
+                    formGraphicsRealSize.DrawString(ConfigData.line2, myFont, borderBrushF, textPoint);
                 }
                 else
                 {
                     if (ConfigData.line2.Length > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(point11.X), Convert.ToInt32(point11.Y), Convert.ToInt32(sizeFTemp.Width), Convert.ToInt32(sizeFTemp.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
+                        System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(textPoint.X), Convert.ToInt32(textPoint.Y), Convert.ToInt32(textSize.Width), Convert.ToInt32(textSize.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
                         formGraphicsRealSize.DrawString(ConfigData.line2, myFont, shadowBrush, shadowPoint);
-                        formGraphicsRealSize.DrawString(ConfigData.line2, myFont, myBrush, point11);                        
+                        formGraphicsRealSize.DrawString(ConfigData.line2, myFont, myBrush, textPoint);                        
                     }
                 }
             } //if(ConfigData.numOfLine > 1
 
             if (ConfigData.numOfLine > 2)
             {
-                sizeFTemp = this.getTextSize(ConfigData.line3);
-                if ((int)ConfigData.alignment == 0)
+                textSize = this.getTextSize(ConfigData.line3);
+                if (ConfigData.alignment == AlignmentData.aLeft)
                 {
-                    point11.X = Convert.ToSingle(fX);
+                    textPoint.X = Convert.ToSingle(fX);
                 }
-                else if ((int)ConfigData.alignment == 1)
+                else if (ConfigData.alignment == AlignmentData.aCenter)
                 {
-                    point11.X = Convert.ToSingle((fW - sizeFTemp.Width) / 2);
+                    textPoint.X = Convert.ToSingle((fW - textSize.Width) / 2);
                 }
                 else
                 {
-                    point11.X = Convert.ToSingle(fW - sizeFTemp.Width);
+                    textPoint.X = Convert.ToSingle(fW - textSize.Width);
                 }
-                point11.Y = point11.Y + sizeFTemp.Height + 8;
-                shadowPoint.X = point11.X + 2;
-                shadowPoint.Y = point11.Y + 1;
+                textPoint.Y = textPoint.Y + textSize.Height + 8;
+                shadowPoint.X = textPoint.X + 2;
+                shadowPoint.Y = textPoint.Y + 1;
                 if (ConfigData.descTextColorType == 0)
                 {
                     formGraphicsRealSize.DrawString(ConfigData.line3, myFont, shadowBrush, shadowPoint);
-                    formGraphicsRealSize.DrawString(ConfigData.line3, myFont, borderBrushF, point11);
+                    formGraphicsRealSize.DrawString(ConfigData.line3, myFont, borderBrushF, textPoint);
                 }
                 else
                 {
                     if (ConfigData.line3.Length > 0)
                     {
-                        System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(point11.X), Convert.ToInt32(point11.Y), Convert.ToInt32(sizeFTemp.Width), Convert.ToInt32(sizeFTemp.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
+                        System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(Convert.ToInt32(textPoint.X), Convert.ToInt32(textPoint.Y), Convert.ToInt32(textSize.Width), Convert.ToInt32(textSize.Height)), ConfigData.descTextColor1, ConfigData.descTextColor2, drawingMode);
                         formGraphicsRealSize.DrawString(ConfigData.line3, myFont, shadowBrush, shadowPoint);
-                        formGraphicsRealSize.DrawString(ConfigData.line3, myFont, myBrush, point11);                        
+                        formGraphicsRealSize.DrawString(ConfigData.line3, myFont, myBrush, textPoint);                        
                     }
                 }
             } //if(ConfigData.numOfLine > 2
