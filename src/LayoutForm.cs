@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace PerfectFrame
 {
-    [System.Runtime.InteropServices.StructLayout( System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto )]
     class LayoutForm : Form
     {
         private void LayoutForm_Load( object sender, EventArgs e )
@@ -37,11 +36,11 @@ namespace PerfectFrame
             MainForm form = mainControl as MainForm;
             form.frameIndexChanged();
 
-            foreach ( LayoutContentForm form1 in Controls.OfType<LayoutContentForm>() )
+            foreach ( LayoutContentForm layoutContentForm in Controls.OfType<LayoutContentForm>() )
             {
-                if ( form1.getIndex() == ConfigData.prevFrameIndex )
+                if ( layoutContentForm.getIndex() == ConfigData.prevFrameIndex )
                 {
-                    form1.drawContent( form1.getIndex(), false );
+                    layoutContentForm.drawContent( layoutContentForm.getIndex(), false );
                 }
             }
         }
@@ -58,14 +57,14 @@ namespace PerfectFrame
             _layoutContentForm.Height = Convert.ToInt32( contentWidth );
             _layoutContentForm.Width = Convert.ToInt32( contentWidth );
             _layoutContentForm.Show();
-            int obj = locationIndex % 3;
+            int column = locationIndex % 3;
             // The row is locationIndex / 3. Tile 4 sits in row 1, column 1, so with gap 12 and
             // side 123 it goes to top 147 and left 147.
-            _layoutContentForm.Top = dummyLabel.Left + ( _layoutContentForm.Height + dummyLabel.Left ) * Convert.ToInt32( locationIndex / 3 );
-            if ( obj == 0 )
+            _layoutContentForm.Top = dummyLabel.Left + ( _layoutContentForm.Height + dummyLabel.Left ) * ( locationIndex / 3 );
+            if ( column == 0 )
                 _layoutContentForm.Left = dummyLabel.Left;
             else
-                _layoutContentForm.Left = dummyLabel.Left + obj * ( _layoutContentForm.Width + dummyLabel.Left );
+                _layoutContentForm.Left = dummyLabel.Left + column * ( _layoutContentForm.Width + dummyLabel.Left );
             _layoutContentForm.drawContent( itemIndex, false );
         }
         /// <title>
@@ -74,29 +73,22 @@ namespace PerfectFrame
         /// <summary>
         /// Название говорит само за себя. Создаёт содерижмое, которое видно в поле макетов.
         /// </summary>
-        public void showContent( int maxFoto, int parentWidth )
+        public void showContent( int photoCount, int parentWidth )
         {
             // Tile side for three columns, using dummyLabel.Left as the gap; dividing by 3.2
             // leaves spare width. With parentWidth 430 and gap 12, (430 - 36) / 3.2 = 123.125,
             // rounded to 123.
             contentWidth = ( parentWidth - 3 * dummyLabel.Left ) / 3.2;
-            int num1 = 0;
             int locationIndex = 0;
-            int num2 = ConfigData.frame.Count() - 1;
-            if ( num1 <= num2 )
+            for ( int frameIndex = 0; frameIndex < ConfigData.frame.Count(); frameIndex++ )
             {
-                int num3 = num2 + 1;
-                do
+                // A photoCount of -1 shows every layout. locationIndex grows only for shown
+                // layouts, so the grid has no holes.
+                if ( ConfigData.frame[frameIndex].photoContainer.Length == photoCount || photoCount == -1 )
                 {
-                    // A maxFoto of -1 shows every layout. locationIndex grows only for shown
-                    // layouts, so the grid has no holes.
-                    if ( ConfigData.frame[num1].photoContainer.Length == maxFoto || maxFoto == -1 )
-                    {
-                        createContent( locationIndex, num1 );
-                        ++locationIndex;
-                    }
-                    ++num1;
-                } while ( num1 != num3 );
+                    createContent( locationIndex, frameIndex );
+                    ++locationIndex;
+                }
             }
         }
 
