@@ -706,9 +706,9 @@ namespace PerfectFrame {
 			
 			// Swaps the two gradient ends, which reverses the gradient direction without changing
 			// its orientation.
-			Color belle = ConfigData.backgroundColor1;
+			Color color = ConfigData.backgroundColor1;
 			ConfigData.backgroundColor1 = ConfigData.backgroundColor2;
-			ConfigData.backgroundColor2 = belle;
+			ConfigData.backgroundColor2 = color;
 			
 			this.drawColorBox(0, ConfigData.backgroundColor1);
 			this.drawColorBox(1, ConfigData.backgroundColor2);

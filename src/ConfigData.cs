@@ -1,11 +1,9 @@
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
 
 namespace PerfectFrame
 {
     //プロジェクトファイルとして保存するデータ群
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     public static partial class ConfigData
     {
         //--------------ここから編集できるデータ--------------

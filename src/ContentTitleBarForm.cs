@@ -136,7 +136,6 @@ namespace PerfectFrame
 				mybitmap = new System.Drawing.Bitmap(this.Width,this.Height);				
 
 				LinearGradientBrush myLinearGradientBrush = new LinearGradientBrush(new Point(0,0),new Point(0,this.Height),Color.FromArgb(255,180,180,180),Color.FromArgb(255,64,64,64));
-				SolidBrush mySolidBrush = new SolidBrush(Color.Red);
 
 				Graphics bmpGraphics = Graphics.FromImage(mybitmap);
 				bmpGraphics.FillRectangle(myLinearGradientBrush,new Rectangle(0,0,mybitmap.Width,mybitmap.Height));
@@ -145,14 +144,11 @@ namespace PerfectFrame
 				string wordString = label1.Text;
 				Font drawfont = new Font(label1.Font.Name,label1.Font.Size,FontStyle.Regular);
 				SolidBrush drawBrush = new SolidBrush(Color.White);
-				double xL = label1.Left;
-				double yL = label1.Top;
 				// The label is hidden in Load, so its text is painted into the bitmap instead.
-				bmpGraphics.DrawString(wordString,drawfont,drawBrush,(float)xL,(float)yL);
+				bmpGraphics.DrawString(wordString,drawfont,drawBrush,label1.Left,label1.Top);
 				drawBrush.Dispose();
 				drawfont.Dispose();
 
-				mySolidBrush.Dispose();
 				bmpGraphics.Dispose();
 				myLinearGradientBrush.Dispose();
 

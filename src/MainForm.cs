@@ -587,7 +587,7 @@ namespace PerfectFrame
                 this._contentContainerForm._contentForm.updateProgressBarValue(70);
 
 				// When a slot's length is 0, nothing further is read for it, and the slot is emptied.
-				for (int i = 0; i < 10; i++) {
+				for (int i = 0; i < ConfigData.maxPhoto; i++) {
 					value = br.ReadInt32();
 					if (value > 0) {
 						ms = new MemoryStream(br.ReadBytes(value));
@@ -719,9 +719,9 @@ namespace PerfectFrame
 				bw.Write(ConfigData.line3);
                 this._contentContainerForm._contentForm.updateProgressBarValue(70);
 
-				// Always 10 slots, used or not, so the reader's fixed loop of 10 stays aligned. An
-				// empty slot is a single 0, with no scaled bitmap, position or scale after it.
-				for (int i = 0; i < 10; i++) {
+				// Always maxPhoto slots, used or not, so the reader's loop over as many stays aligned.
+				// An empty slot is a single 0, with no scaled bitmap, position or scale after it.
+				for (int i = 0; i < ConfigData.maxPhoto; i++) {
 					if (ConfigData.photo[i].image == null) {
 						bw.Write(0);
                     }

@@ -125,62 +125,62 @@ namespace PerfectFrame
             // Once its handle exists the image list copies each image as it is added, so every
             // freshly loaded pattern bitmap is disposed right after.
             IntPtr imageListHandle = this.imageList.Handle;
-            using (Bitmap pattern = this.getPatternFileName(0)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(0)) this.imageList.Images.Add(pattern);
             // Images must be added in index order 0 to 49, matching the cases of
-            // getPatternFileName one for one.
-            using (Bitmap pattern = this.getPatternFileName(1)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(2)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(3)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(4)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(5)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(6)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(7)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(8)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(9)) this.imageList.Images.Add(pattern);
+            // getPatternBitmap one for one.
+            using (Bitmap pattern = this.getPatternBitmap(1)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(2)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(3)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(4)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(5)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(6)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(7)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(8)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(9)) this.imageList.Images.Add(pattern);
 
-            using (Bitmap pattern = this.getPatternFileName(10)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(11)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(12)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(13)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(14)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(15)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(16)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(17)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(18)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(19)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(10)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(11)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(12)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(13)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(14)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(15)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(16)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(17)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(18)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(19)) this.imageList.Images.Add(pattern);
 
-            using (Bitmap pattern = this.getPatternFileName(20)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(21)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(22)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(23)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(24)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(25)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(26)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(27)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(28)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(29)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(20)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(21)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(22)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(23)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(24)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(25)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(26)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(27)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(28)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(29)) this.imageList.Images.Add(pattern);
 
-            using (Bitmap pattern = this.getPatternFileName(30)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(31)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(32)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(33)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(34)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(35)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(36)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(37)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(38)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(39)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(30)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(31)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(32)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(33)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(34)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(35)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(36)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(37)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(38)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(39)) this.imageList.Images.Add(pattern);
 
-            using (Bitmap pattern = this.getPatternFileName(40)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(41)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(42)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(43)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(44)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(45)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(46)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(47)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(48)) this.imageList.Images.Add(pattern);
-            using (Bitmap pattern = this.getPatternFileName(49)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(40)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(41)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(42)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(43)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(44)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(45)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(46)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(47)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(48)) this.imageList.Images.Add(pattern);
+            using (Bitmap pattern = this.getPatternBitmap(49)) this.imageList.Images.Add(pattern);
 
             // LargeIcon view draws from LargeImageList, and its 40 by 40 ImageSize scales each
             // pattern down.
@@ -193,7 +193,7 @@ namespace PerfectFrame
                 // Items carry no text, so only the pattern icon shows.
                 System.Windows.Forms.ListViewItem listItem = new System.Windows.Forms.ListViewItem();
                 // Item i shows image i, so a selected index is both an image-list index and a
-                // getPatternFileName index.
+                // getPatternBitmap index.
                 listItem.ImageIndex = i;
                 this.patternListView.Items.Add(listItem);
             }
@@ -216,7 +216,7 @@ namespace PerfectFrame
         private void selectButton_Click(object sender, EventArgs e)
         {
             // Select is enabled only while an item is selected, so index 0 exists.
-            int fileIndex = patternListView.SelectedIndices[0];
+            int patternIndex = patternListView.SelectedIndices[0];
 
             // The shared pattern is disposed before it is replaced, so the old bitmap's resources
             // are released.
@@ -228,15 +228,15 @@ namespace PerfectFrame
 
             // The bitmap comes from the image list, so it has the list's 40 by 40 size and 32-bit
             // depth.
-            ConfigData.backgroundPattern = this.imageList.Images[fileIndex];
+            ConfigData.backgroundPattern = this.imageList.Images[patternIndex];
             this.Close();
         }
 
         private void patternListView_DoubleClick(object sender, EventArgs e)
         {
-            int fileIndex = patternListView.SelectedIndices[0];
+            int patternIndex = patternListView.SelectedIndices[0];
 
-            if (fileIndex < 0)
+            if (patternIndex < 0)
             {
                 return;
             }
@@ -249,7 +249,7 @@ namespace PerfectFrame
 
             // Unlike Select, this uses the resource bitmap directly at its own size, not the image
             // list's 40 by 40.
-            ConfigData.backgroundPattern = this.getPatternFileName(fileIndex);
+            ConfigData.backgroundPattern = this.getPatternBitmap(patternIndex);
             this.Close();
         }
 
@@ -257,9 +257,9 @@ namespace PerfectFrame
         /// Maps a list index 0 to 49 to a fixed resource. The numbers in the resource names have
         /// gaps and are not the index, so the order here sets which pattern each icon shows.
         /// </summary>
-        private Bitmap getPatternFileName(int fileIndex)
+        private Bitmap getPatternBitmap(int patternIndex)
         {
-            switch (fileIndex)
+            switch (patternIndex)
             {
                 case 0: return global::PerfectFrame.Properties.Resources.pattern_036;
                 case 1: return global::PerfectFrame.Properties.Resources.pattern_040;

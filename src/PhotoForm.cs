@@ -3,13 +3,11 @@ namespace PerfectFrame
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-    using System.Runtime.InteropServices;
 
 	/// <summary>
 	/// Settings panel for photo margin, spacing, corner rounding, background colour and drop
 	/// shadow. Every change is written straight to ConfigData and reported to MainForm.
 	/// </summary>
-	[StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     internal class PhotoForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label marginLabel;

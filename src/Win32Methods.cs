@@ -4,7 +4,6 @@ namespace PerfectFrame
 	using System.Drawing;
     using System.Runtime.InteropServices;
 
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     internal class Win32Methods
     {
 		/// <summary>
