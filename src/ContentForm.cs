@@ -3043,7 +3043,7 @@ namespace PerfectFrame
                 {
                     drawingMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
                 }
-                System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, Convert.ToInt32(tmp.Width), Convert.ToInt32(tmp.Height)), ConfigData.backgroundColor1, ConfigData.backgroundColor2, drawingMode);
+                System.Drawing.Drawing2D.LinearGradientBrush myBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, tmp.Width, tmp.Height), ConfigData.backgroundColor1, ConfigData.backgroundColor2, drawingMode);
                 tg.FillRectangle(myBrush, 0, 0, tmp.Width, tmp.Height);
                 myBrush.Dispose();
             }
@@ -3059,19 +3059,19 @@ namespace PerfectFrame
                 // Tiling first builds one row strip of tiles, then draws that strip at each row
                 // offset. Integer division plus one covers the remainder. Example: a 1000 px width
                 // with a 300 px tile needs 4 tiles, a 1200 px strip.
-                cBitmapWidth = Convert.ToInt32((tmp.Width / tempI.Width) + 1);
-                cBitmapHeight = Convert.ToInt32((tmp.Height / tempI.Height) + 1);
+                cBitmapWidth = (tmp.Width / tempI.Width) + 1;
+                cBitmapHeight = (tmp.Height / tempI.Height) + 1;
                 Bitmap tempBitmap = new Bitmap(cBitmapWidth * tempI.Width, cBitmapHeight * tempI.Height);
                 Graphics tempGraphics = Graphics.FromImage(tempBitmap);
                 int i ;
                 
                 for (i = 0; i <= cBitmapWidth; i++)
                 {
-                    tempGraphics.DrawImage(tempI, Convert.ToInt32(i * tempI.Width), 0);
+                    tempGraphics.DrawImage(tempI, i * tempI.Width, 0);
                 }
                 for (i = 0; i <= cBitmapHeight; i++)
                 {
-                    tg.DrawImage(tempBitmap, 0, Convert.ToInt32(i * tempI.Height));
+                    tg.DrawImage(tempBitmap, 0, i * tempI.Height);
                 }
 
                 tempGraphics.Dispose();
@@ -3102,8 +3102,8 @@ namespace PerfectFrame
                 {
                     int cBitmapWidth, cBitmapHeight;
 
-                    cBitmapWidth = Convert.ToInt32((tmp.Width / bitmapTemp1.Width) + 1);
-                    cBitmapHeight = Convert.ToInt32((tmp.Height / bitmapTemp1.Height) + 1);
+                    cBitmapWidth = (tmp.Width / bitmapTemp1.Width) + 1;
+                    cBitmapHeight = (tmp.Height / bitmapTemp1.Height) + 1;
                     Bitmap tempBitmap = new Bitmap(cBitmapWidth * bitmapTemp1.Width, cBitmapHeight * bitmapTemp1.Height);
                     Graphics tempGraphics = Graphics.FromImage(tempBitmap);
                     int i ;
@@ -3137,7 +3137,7 @@ namespace PerfectFrame
                 Graphics tg1;
                 // For the screen, the background is stretched to the form's Width x Height,
                 // matching the size of mybitmap.
-                backgroundBitmap = new Bitmap(Convert.ToInt32(Width), Convert.ToInt32(Height));
+                backgroundBitmap = new Bitmap(Width, Height);
                 tg1 = Graphics.FromImage(backgroundBitmap);
                 tg1.DrawImage(tmp, 0, 0, backgroundBitmap.Width, backgroundBitmap.Height);
 
@@ -3147,7 +3147,7 @@ namespace PerfectFrame
             else
             {
                 Graphics tg1;
-                backgroundBitmap = new Bitmap(Convert.ToInt32(tmp.Width), Convert.ToInt32(tmp.Height));
+                backgroundBitmap = new Bitmap(tmp.Width, tmp.Height);
                 tg1 = Graphics.FromImage(backgroundBitmap);
                 tg1.DrawImage(tmp, 0, 0);
 

@@ -423,7 +423,7 @@ namespace PerfectFrame
             // is set again only at the end.
             formReady = false;
 
-            showDescComboBox.SelectedIndex = Convert.ToInt32(ConfigData.showDescription);
+            showDescComboBox.SelectedIndex = ConfigData.showDescription;
 
             alignmentComboBox.Items.Clear();
             String[] alignmentListString = ConfigData.alignmentList;
@@ -449,9 +449,9 @@ namespace PerfectFrame
             _colorComboBox.Text = ConfigData.descTextShadowColor;
             // fontSize must lie within 8 to 128, the range set on the control, or assigning Value
             // throws ArgumentOutOfRangeException.
-            fontSizeNumericUpDown.Value = (decimal)ConfigData.fontSize;
+            fontSizeNumericUpDown.Value = ConfigData.fontSize;
             // Likewise numOfLine must be 1 to 3.
-            numOfLineNumericUpDown.Value = Convert.ToDecimal(ConfigData.numOfLine);
+            numOfLineNumericUpDown.Value = ConfigData.numOfLine;
             // Called directly for the same reason, to hide the unused text boxes and fit the form
             // to the shown ones. Their text is still loaded and kept.
             showTextEditBox(Convert.ToInt32(numOfLineNumericUpDown.Value));

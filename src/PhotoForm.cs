@@ -75,7 +75,7 @@ namespace PerfectFrame
 			this.dropShadowComboBox.Items.Clear();
 			this.dropShadowComboBox.Items.Add("Enable");
 			this.dropShadowComboBox.Items.Add("Disable");
-			this.dropShadowComboBox.SelectedIndex = Convert.ToInt32(ConfigData.dropShadow);
+			this.dropShadowComboBox.SelectedIndex = ConfigData.dropShadow;
 
 			this.formReady = true;
 		}
